@@ -1,4 +1,3 @@
-using WindowsFormsAnimation;
 using System;
 using System.Collections.Generic;
 using System.Collections;
@@ -704,6 +703,18 @@ namespace Crystal_X
         /// Reloads the current URL on every tick so that webBrowser1.DocumentText, which timer2
         /// inspects, reflects the latest state of the service page.
         /// </summary>
+        private void AllValkyrie() { throw new NotImplementedException(); }
+        private void AllCAMAS() { throw new NotImplementedException(); }
+        private void AllNictaTech() { throw new NotImplementedException(); }
+        private void AllComodoFileIntelligence() { throw new NotImplementedException(); }
+        private void AutomaticAnalyzeStart() { throw new NotImplementedException(); }
+        private void Allservices_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Automaticanalyze_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Skip_lnk_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) { throw new NotImplementedException(); }
+        private void ConnectComodoFileIntelligence() { throw new NotImplementedException(); }
+        private void webBrowser2_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e) { throw new NotImplementedException(); }
+        private void Fileintelligence_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+
         private void timer3_Tick(object sender, EventArgs e) { webBrowser1.Navigate(textBox1.Text); }
 
         #endregion

@@ -790,6 +790,27 @@ namespace Crystal_X
             return sb.ToString();
         }
 
+        // The SHA-1 and SHA-256 of the file, in the same lowercase hex as GetMd5HashFromFile.
+        public static string GetSHA1HashFromFile(string fileName) { return GetHashFromFile(fileName, new SHA1CryptoServiceProvider()); }
+
+        public static string GetSHA256HashFromFile(string fileName) { return GetHashFromFile(fileName, new SHA256Managed()); }
+
+        static string GetHashFromFile(string fileName, HashAlgorithm algorithm)
+        {
+            byte[] retVal;
+            using (FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+            {
+                retVal = algorithm.ComputeHash(file);
+            }
+
+            StringBuilder sb = new StringBuilder();
+            for (int i = 0; i < retVal.Length; i++)
+            {
+                sb.Append(retVal[i].ToString("x2"));
+            }
+            return sb.ToString();
+        }
+
         /// <summary>
         /// Accepts only files ending in .exe or .bat, in any letter case. For a folder, only files
         /// directly inside it are taken, with no subfolders, and the .exe files are added before

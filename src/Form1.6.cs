@@ -352,6 +352,23 @@ namespace Crystal_X
             this.Visible = true;
             this.WindowState = FormWindowState.Normal;
         }
+        private void notifyIcon1_MouseDoubleClick(object sender, MouseEventArgs e) { Open_Click(sender, e); }
+
+        /// <summary>
+        /// Closing the window leaves the program in the tray; Exit (or Windows) ends it.
+        /// </summary>
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.Visible = false;
+                notifyIcon1.Visible = true;
+            }
+        }
+
+        private void Form1_FormClosed(object sender, FormClosedEventArgs e) { notifyIcon1.Visible = false; }
+
         /// <summary>
         /// Writes each event log line from listBox2 to the chosen file, one entry per line.
         /// </summary>
@@ -441,6 +458,98 @@ namespace Crystal_X
                 LanguageEnglish();
                 Language_cbox.SelectedItem = "English";
             }
+        }
+
+        /// <summary>
+        /// Shows the File Manager and fills the services combo with the services the settings
+        /// make available, named as XAnalyze_btn_Click compares them.
+        /// </summary>
+        private void FileManager_btn_Click(object sender, EventArgs e)
+        {
+            // Switch
+            listView1.Visible = false;
+            listBox2.Visible = false;
+            SettingsPanel.Visible = false;
+
+            // Mainscreen buttons
+            Checkup_btn.Visible = false;
+            FileManager_btn.Visible = false;
+            Settings_btn.Visible = false;
+            Events_btn.Visible = false;
+
+            // File Manager buttons on
+            FileManager.Visible = true;
+            Main_btn.Visible = true;
+            XAddFile_btn.Visible = true;
+            XRemove_btn.Visible = true;
+            XAnalyze_btn.Visible = true;
+            XServices_cmb.Visible = true;
+
+            XServices_cmb.Items.Clear();
+            if (MAVT_cbox.Checked == true) XServices_cmb.Items.Add(Translation.Items[10] + "VirusTotal");
+            if (MACI_cbox.Checked == true) XServices_cmb.Items.Add(Translation.Items[10] + "Valkyrie");
+            if (MACA_cbox.Checked == true) XServices_cmb.Items.Add(Translation.Items[10] + "CAMAS");
+            if (MANI_cbox.Checked == true) XServices_cmb.Items.Add(Translation.Items[10] + "NictaTech");
+            if (MAFI_cbox.Checked == true) XServices_cmb.Items.Add(Translation.Items[10] + "File Intelligence");
+            XServices_cmb.Items.Add(Translation.Items[11].ToString());
+            if (AutomaticReanalyzeCheckbox.Checked == true) XServices_cmb.Items.Add(Translation.Items[12].ToString());
+            XServices_cmb.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Shows the event log with Save log, Clear log and Main.
+        /// </summary>
+        private void Events_btn_Click(object sender, EventArgs e)
+        {
+            // Switch
+            listView1.Visible = false;
+            FileManager.Visible = false;
+            SettingsPanel.Visible = false;
+
+            // Mainscreen buttons
+            Checkup_btn.Visible = false;
+            FileManager_btn.Visible = false;
+            Settings_btn.Visible = false;
+            Events_btn.Visible = false;
+
+            // Events buttons on
+            listBox2.Visible = true;
+            Main_btn.Visible = true;
+            Savelog_btn.Visible = true;
+            Clearlog_btn.Visible = true;
+        }
+
+        private void Details_lnk_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) { Events_btn_Click(sender, e); }
+
+        private void Clearlog_btn_Click(object sender, EventArgs e) { listBox2.Items.Clear(); }
+
+        /// <summary>
+        /// Returns to the main list from any view.
+        /// </summary>
+        private void Main_btn_Click(object sender, EventArgs e)
+        {
+            // Other views off
+            SettingsPanel.Visible = false;
+            Apply_btn.Visible = false;
+            Defaults_btn.Visible = false;
+            listBox2.Visible = false;
+            Savelog_btn.Visible = false;
+            Clearlog_btn.Visible = false;
+            FileManager.Visible = false;
+            XAddFile_btn.Visible = false;
+            XRemove_btn.Visible = false;
+            XAnalyze_btn.Visible = false;
+            XServices_cmb.Visible = false;
+            CheckupRemove_btn.Visible = false;
+            CheckupIgnore_btn.Visible = false;
+            Main_btn.Visible = false;
+
+            // Mainscreen on
+            listView1.Visible = true;
+            Checkup_btn.Visible = true;
+            FileManager_btn.Visible = true;
+            Settings_btn.Visible = true;
+            Events_btn.Visible = true;
         }
         #endregion// Settings
     }

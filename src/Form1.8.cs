@@ -25,6 +25,13 @@ namespace Crystal_X
         }
 
 
+        private void Checkup_btn_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void ListFiles(string folder) { throw new NotImplementedException(); }
+        private void Checkup_Tick(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void Stop_btn_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) { throw new NotImplementedException(); }
+        private void Pause_btn_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) { throw new NotImplementedException(); }
+        private void CheckupRemove_btn_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void CheckupIgnore_btn_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
         private void Checkupfilescheck()
         {
             if (listBox1.Items.Count != 0)
@@ -201,6 +208,73 @@ namespace Crystal_X
             else
                 timer5.Enabled = true;
         }
+        // The hash lookups read by timer4_Tick: webBrowser3 loads the service's page for the hash
+        // in label2, and textBox1 names the service until the page is read.
+        private void NoUploadVirusTotal()
+        {
+            webBrowser3.Navigate("https://www.virustotal.com/file/" + label2.Text + "/analysis/");
+            textBox1.Text = "VirusTotal";
+            progressBar1.Value = 15;
+            listBox2.Items.Add(Translation.Items[21].ToString() + Translation.Items[80].ToString() + DateTime.Now.ToString());
+        }
+        private void NoUploadValkyrie()
+        {
+            webBrowser3.Navigate("http://v.comodo.com/Result.html?sha1=" + label2.Text);
+            textBox1.Text = "Valkyrie";
+            progressBar1.Value = 15;
+            listBox2.Items.Add(Translation.Items[22].ToString() + Translation.Items[80].ToString() + DateTime.Now.ToString());
+        }
+        private void NoUploadCAMAS()
+        {
+            webBrowser3.Navigate("http://camas.comodo.com/cgi-bin/submit?file=" + label2.Text + "&iframe=");
+            textBox1.Text = "CAMAS";
+            progressBar1.Value = 15;
+            listBox2.Items.Add(Translation.Items[24].ToString() + Translation.Items[80].ToString() + DateTime.Now.ToString());
+        }
+        private void webBrowser3_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        {
+            timer4.Enabled = true;
+        }
+        // Types the queued file into the chooser the page's file field opened.
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            timer1.Enabled = false;
+            SendKeys.SendWait(listBox1.Text);
+            SendKeys.Send("{ENTER}");
+        }
+        private void Cancel_lnk_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            timer1.Enabled = false;
+            timer2.Enabled = false;
+            timer2.Interval = 10;
+            timer3.Enabled = false;
+            timer4.Enabled = false;
+            webBrowser1.Navigate("about:blank");
+            webBrowser2.Navigate("about:blank");
+            webBrowser3.Navigate("about:blank");
+            listBox2.Items.Add(Translation.Items[71].ToString() + Translation.Items[80].ToString() + DateTime.Now.ToString());
+            var copy = new ArrayList(SettingsBox.Items); //To avoid InvalidOperationException
+            foreach (var item in copy)
+                if (item.Equals("All services: Yes"))
+                    SettingsBox.Items.Remove(item);
+            var i1 = listView1.FindItemWithText(Translation.Items[17].ToString());
+            if (i1 != null)
+                i1.SubItems[2].Text = Translation.Items[71].ToString();
+            listBox1.Items.Clear();
+            label2.Text = "Hash";
+            listBox3.Items.Clear();
+            Intelligence.Enabled = true;
+            CIMA.Enabled = true;
+            CAMAS.Enabled = true;
+            VirusTotal.Enabled = true;
+            Allservices.Enabled = true;
+            XAnalyze_btn.Enabled = true;
+            progressBar1.Value = 0;
+            Cancel_lnk.Visible = false;
+            Skip_lnk.Visible = false;
+            StPa_I.Visible = false;
+            Details_lnk.Visible = true;
+        }
         private void DropZoneMonitor_Created(object sender, FileSystemEventArgs e)
         {
             string thepath = Path.GetDirectoryName(e.FullPath);
@@ -289,6 +363,111 @@ namespace Crystal_X
         {
             Apply_btn.Enabled = true;
             Defaults_btn.Enabled = true;
+        }
+        private void GeneralLogCheckbox_CheckedChanged(object sender, EventArgs e)
+        {
+            Apply_btn.Enabled = true;
+            Defaults_btn.Enabled = true;
+        }
+        private void ManualCreateLogCheckbox_CheckedChanged(object sender, EventArgs e)
+        {
+            Apply_btn.Enabled = true;
+            Defaults_btn.Enabled = true;
+        }
+        private void CheckupLogCheckbox_CheckedChanged(object sender, EventArgs e)
+        {
+            Apply_btn.Enabled = true;
+            Defaults_btn.Enabled = true;
+        }
+        private void AdvancedCheckupCheckbox_CheckedChanged(object sender, EventArgs e)
+        {
+            Apply_btn.Enabled = true;
+            Defaults_btn.Enabled = true;
+        }
+        private void ManualReanalyzeCheckbox_CheckedChanged(object sender, EventArgs e)
+        {
+            Apply_btn.Enabled = true;
+            Defaults_btn.Enabled = true;
+        }
+        private void MANI_cbox_CheckedChanged(object sender, EventArgs e)
+        {
+            Apply_btn.Enabled = true;
+            Defaults_btn.Enabled = true;
+        }
+        private void MACA_cbox_CheckedChanged(object sender, EventArgs e)
+        {
+            Apply_btn.Enabled = true;
+            Defaults_btn.Enabled = true;
+        }
+        private void MAVT_cbox_CheckedChanged(object sender, EventArgs e)
+        {
+            Apply_btn.Enabled = true;
+            Defaults_btn.Enabled = true;
+        }
+        private void MACI_cbox_CheckedChanged(object sender, EventArgs e)
+        {
+            Apply_btn.Enabled = true;
+            Defaults_btn.Enabled = true;
+        }
+        private void InstallUpdatesCheckbox_CheckedChanged(object sender, EventArgs e)
+        {
+            Apply_btn.Enabled = true;
+            Defaults_btn.Enabled = true;
+        }
+        private void CheckUpdatesCheckbox_CheckedChanged(object sender, EventArgs e)
+        {
+            Apply_btn.Enabled = true;
+            Defaults_btn.Enabled = true;
+        }
+        private void MinimizeonStartupCheckbox_CheckedChanged(object sender, EventArgs e)
+        {
+            Apply_btn.Enabled = true;
+            Defaults_btn.Enabled = true;
+        }
+        private void Language_cbox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Apply_btn.Enabled = true;
+            Defaults_btn.Enabled = true;
+        }
+        private void MAFI_cbox_CheckedChanged(object sender, EventArgs e)
+        {
+            // The service needs a setting at the user's side, so turning it on offers the tutorial
+            // on the website.
+            if (MAFI_cbox.Checked == true)
+            {
+                if (MessageBox.Show(Translation.Items[111].ToString(), "Crystal X", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+                {
+                    Website_Click(sender, e);
+                }
+            }
+            Apply_btn.Enabled = true;
+            Defaults_btn.Enabled = true;
+        }
+        // Puts the options back to the first-run defaults of Form1_Load; Apply saves them.
+        private void Defaults_btn_Click(object sender, EventArgs e)
+        {
+            MinimizeonStartupCheckbox.Checked = false;
+            StartwithWindowsChekbox.Checked = false;
+            CheckUpdatesCheckbox.Checked = true;
+            InstallUpdatesCheckbox.Checked = false;
+            GeneralLogCheckbox.Checked = true;
+            AdvancedCheckupCheckbox.Checked = false;
+            QuickModeCheckbox.Checked = false;
+            DailyCheckupCheckbox.Checked = false;
+            CheckupLogCheckbox.Checked = true;
+            MAVT_cbox.Checked = true;
+            MACA_cbox.Checked = true;
+            MACI_cbox.Checked = true;
+            MANI_cbox.Checked = true;
+            ManualReanalyzeCheckbox.Checked = false;
+            ManualCreateLogCheckbox.Checked = true;
+            ReportSafeCheckbox.Checked = false;
+            ReportUnknownCheckbox.Checked = true;
+            ReportSuspiciousCheckbox.Checked = true;
+            DropZoneCheckbox.Checked = false;
+            DownloadsCheckbox.Checked = false;
+            Language_cbox.SelectedItem = "English";
+            Apply_btn.Enabled = true;
         }
 
         private void StartwithWindowsChekbox_CheckedChanged(object sender, EventArgs e)

@@ -7,11 +7,60 @@ using System.IO;
 using System.Diagnostics;
 using System.Net.NetworkInformation;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 
 namespace Crystal_X
 {
     public partial class Form1 : Form
     {
+        private const int FEATURE_DISABLE_NAVIGATION_SOUNDS = 21;
+
+        [DllImport("urlmon.dll")]
+        [PreserveSig]
+        [return: MarshalAs(UnmanagedType.Error)]
+        static extern int CoInternetSetFeatureEnabled(int FeatureEntry, [MarshalAs(UnmanagedType.U4)] int dwFlags, bool fEnable);
+
+        [DllImport("kernel32.dll")]
+        static extern bool SetProcessWorkingSetSize(IntPtr process, int minimumWorkingSetSize, int maximumWorkingSetSize);
+
+        public Form1()
+        {
+            InitializeComponent();
+            application = Application.ExecutablePath;
+            StartUpFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Microsoft\Windows\Start Menu\Programs\Startup";
+            url = "http://downloads.example/update";
+        }
+
+        /// <summary>
+        /// OSInfo reads "Require" where Windows asks for elevation (Vista and later), else the
+        /// name of the system.
+        /// </summary>
+        void GetOSName()
+        {
+            OperatingSystem os = Environment.OSVersion;
+            if (os.Platform == PlatformID.Win32NT && os.Version.Major >= 6)
+            {
+                OSInfo.Text = "Require";
+            }
+            else
+            {
+                OSInfo.Text = os.VersionString;
+            }
+        }
+
+        /// <summary>
+        /// Collects garbage and, on Windows, hands the unused working set back to the system.
+        /// </summary>
+        void FlushMemory()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                SetProcessWorkingSetSize(Process.GetCurrentProcess().Handle, -1, -1);
+            }
+        }
+
         void Form1_Load(object sender, EventArgs e)
         {
             // Any process whose name merely starts with "Crystal X" is killed, not just exact
