@@ -20,6 +20,7 @@ build() {
 # mapping and browser engine, the services stand-in as proxy, and a display.
 environment() {
     mkdir -p "$run/C:\\" "$run/services"
+    export SERVICES_DIR="$run/services" RUN_DIR="$run"
     cd "$run"
     export MONO_IOMAP=all MONO_BROWSER_ENGINE=webkit
     local port=${SERVICES_PORT:-18080}
@@ -46,9 +47,12 @@ case "${1:-}" in
     test)
         build
         dotnet build tests -c Debug -nologo -v q
+        cp "$out/liburlmon.so" "$out/mono-webkit.dll" tests/bin/Debug/
         environment
         mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-            "$top/tests/bin/Debug/CrystalX.Tests.dll" -parallel none -noshadow "${@:2}"
+            "$top/tests/bin/Debug/CrystalX.Tests.dll" -parallel none -noshadow "${@:2}" | tee "$run/tests.log"
+        sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\).*/\1 \2 \3/p' "$run/tests.log" |
+            awk '{ print "tests: " $1 - $2 - $3 " passed, " $2 + $3 " failed"; exit ($2 + $3 > 0) }'
         ;;
     start)
         build

@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Crystal_X.Tests
+{
+    /// <summary>
+    /// Drives the real Form1 as a person would: a fresh profile, the form built with its
+    /// constructor and shown, its controls used by name, and its message loop pumped until the
+    /// expected result shows. Run with the environment of run.sh (services stand-in, display).
+    /// </summary>
+    public sealed class Driver : IDisposable
+    {
+        public readonly string Profile;
+        public Form1 Form;
+        public readonly List<string> Shown = new List<string>();
+        DialogResult answer = DialogResult.Cancel;
+        readonly Timer answering = new Timer { Interval = 200 };
+
+        public Driver(bool start = true)
+        {
+            Profile = Path.Combine(Path.GetTempPath(), "crystal-x-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(Profile, "Desktop"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Profile);
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.Combine(Profile, "Desktop"));
+            // The folder holding the one named "C:\" that stands in for the system drive.
+            Directory.SetCurrentDirectory(Environment.GetEnvironmentVariable("RUN_DIR"));
+            answering.Tick += (s, e) => CloseModalBoxes();
+            answering.Start();
+            if (start) Start();
+        }
+
+        public static string Services => Environment.GetEnvironmentVariable("SERVICES_DIR");
+
+        public string SettingsPath => Path.Combine(Profile, "Crystal X", "Settings.txt");
+
+        public string SettingsText => File.ReadAllText(SettingsPath);
+
+        public void Start()
+        {
+            Form = new Form1();
+            Form.Show();
+            Pump(300);
+        }
+
+        public void Restart()
+        {
+            Form.Dispose();
+            Start();
+        }
+
+        /// <summary>A control, menu item or component of the form, by its field name.</summary>
+        public T Get<T>(string name)
+        {
+            FieldInfo field = typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+            return (T)field.GetValue(Form);
+        }
+
+        public void Call(string method, params object[] args)
+        {
+            typeof(Form1).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, args);
+        }
+
+        public string Translation(int index) => Get<ListBox>("Translation").Items[index].ToString();
+
+        public List<string> Log()
+        {
+            var lines = new List<string>();
+            foreach (object line in Get<ListBox>("listBox2").Items) lines.Add(line.ToString());
+            return lines;
+        }
+
+        /// <summary>Modal boxes shown from now on are answered with this result.</summary>
+        public void Answer(DialogResult result) { answer = result; }
+
+        public void Pump(int milliseconds)
+        {
+            var watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        public void WaitFor(Func<bool> condition, string what, int seconds = 40)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.Elapsed.TotalSeconds > seconds)
+                    throw new TimeoutException("waited " + seconds + " s for " + what + "; log: " + string.Join(" | ", Log()));
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        // A message box records its text and takes the answer; so does any other modal dialog.
+        void CloseModalBoxes()
+        {
+            foreach (Form open in new List<Form>(OpenForms()))
+            {
+                if (open == Form || !open.Modal) continue;
+                FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                Shown.Add(text != null ? (string)text.GetValue(open) : open.Text);
+                open.DialogResult = answer;
+            }
+        }
+
+        static IEnumerable<Form> OpenForms()
+        {
+            foreach (Form open in Application.OpenForms) yield return open;
+        }
+
+        public void Dispose()
+        {
+            answering.Dispose();
+            if (Form != null) Form.Dispose();
+        }
+    }
+}
