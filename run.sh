@@ -50,7 +50,7 @@ case "${1:-}" in
         cp "$out/liburlmon.so" "$out/mono-webkit.dll" tests/bin/Debug/
         environment
         mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-            "$top/tests/bin/Debug/CrystalX.Tests.dll" -parallel none -noshadow "${@:2}" | tee "$run/tests.log"
+            "$top/tests/bin/Debug/CrystalX.Tests.dll" -parallel none -noshadow -noappdomain "${@:2}" | tee "$run/tests.log"
         sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\).*/\1 \2 \3/p' "$run/tests.log" |
             awk '{ print "tests: " $1 - $2 - $3 " passed, " $2 + $3 " failed"; exit ($2 + $3 > 0) }'
         ;;

@@ -95,10 +95,11 @@ namespace Crystal_X
                             Result_lbl.Text = "Malware [100%]";
                             
                             ListViewItem itm;
-                            // This overload searches only the item text, starting at index 0, and
-                            // matches by prefix. The first row whose text starts with this string
-                            // receives the verdict, and a null return leaves the list untouched.
-                            itm = listView1.FindItemWithText((Translation.Items[17]).ToString(), false, 0); //find the result in FileResult
+                            // This overload searches the item text and its subitems, starting at
+                            // index 0, and matches by prefix. The first row whose classification
+                            // is still pending receives the verdict, and a null return leaves the
+                            // list untouched.
+                            itm = listView1.FindItemWithText((Translation.Items[17]).ToString(), true, 0); //find the result in FileResult
                             if (itm != null)
                             {
                                 itm.SubItems[2].Text = Result_lbl.Text; //modify selected result
@@ -128,7 +129,7 @@ namespace Crystal_X
                             Details_lnk.Visible = true;
 
                             ListViewItem itm;
-                            itm = listView1.FindItemWithText((Translation.Items[17]).ToString(), false, 0); //find the result in FileResult
+                            itm = listView1.FindItemWithText((Translation.Items[17]).ToString(), true, 0); //find the result in FileResult
                             if (itm != null)
                             {
                                 itm.SubItems[2].Text = Result_lbl.Text; //modify selected result
@@ -233,7 +234,7 @@ namespace Crystal_X
                             {
                                 Result_lbl.Text = ("Suspicious [70%]");
                                 ListViewItem itm;
-                                itm = listView1.FindItemWithText((Translation.Items[17]).ToString(), false, 0);
+                                itm = listView1.FindItemWithText((Translation.Items[17]).ToString(), true, 0);
                                 if (itm != null)
                                 {
                                     itm.SubItems[2].Text = Result_lbl.Text;
@@ -270,7 +271,7 @@ namespace Crystal_X
                             Details_lnk.Visible = true;
 
                             ListViewItem itm;
-                            itm = listView1.FindItemWithText((Translation.Items[17]).ToString(), false, 0); //find the result in FileResult
+                            itm = listView1.FindItemWithText((Translation.Items[17]).ToString(), true, 0); //find the result in FileResult
                             if (itm != null)
                             {
                                 itm.SubItems[2].Text = Result_lbl.Text; //modify selected result
@@ -354,7 +355,7 @@ namespace Crystal_X
                             {
                                 Result_lbl.Text = ("Safe");
                                 ListViewItem itm;
-                                itm = listView1.FindItemWithText((Translation.Items[17]).ToString(), false, 0);
+                                itm = listView1.FindItemWithText((Translation.Items[17]).ToString(), true, 0);
                                 if (itm != null)
                                 {
                                     itm.SubItems[2].Text = Result_lbl.Text;
@@ -387,7 +388,7 @@ namespace Crystal_X
                             Details_lnk.Visible = true;
 
                             ListViewItem itm;
-                            itm = listView1.FindItemWithText((Translation.Items[17]).ToString(), false, 0); //find the result in FileResult
+                            itm = listView1.FindItemWithText((Translation.Items[17]).ToString(), true, 0); //find the result in FileResult
                             if (itm != null)
                             {
                                 itm.SubItems[2].Text = Result_lbl.Text; //modify selected result
@@ -470,7 +471,7 @@ namespace Crystal_X
                             {
                                 Result_lbl.Text = ("Safe");
                                 ListViewItem itm;
-                                itm = listView1.FindItemWithText((Translation.Items[17]).ToString(), false, 0);
+                                itm = listView1.FindItemWithText((Translation.Items[17]).ToString(), true, 0);
                                 if (itm != null)
                                 {
                                     itm.SubItems[2].Text = Result_lbl.Text;
@@ -503,7 +504,7 @@ namespace Crystal_X
                             Details_lnk.Visible = true;
 
                             ListViewItem itm;
-                            itm = listView1.FindItemWithText((Translation.Items[17]).ToString(), false, 0); //find the result in FileResult
+                            itm = listView1.FindItemWithText((Translation.Items[17]).ToString(), true, 0); //find the result in FileResult
                             if (itm != null)
                             {
                                 itm.SubItems[2].Text = Result_lbl.Text; //modify selected result
@@ -586,7 +587,7 @@ namespace Crystal_X
                             {
                                 Result_lbl.Text = ("Unknown");
                                 ListViewItem itm;
-                                itm = listView1.FindItemWithText((Translation.Items[17]).ToString(), false, 0);
+                                itm = listView1.FindItemWithText((Translation.Items[17]).ToString(), true, 0);
                                 if (itm != null)
                                 {
                                     itm.SubItems[2].Text = Result_lbl.Text;
@@ -619,7 +620,7 @@ namespace Crystal_X
                             Details_lnk.Visible = true;
 
                             ListViewItem itm;
-                            itm = listView1.FindItemWithText((Translation.Items[17]).ToString(), false, 0); //find the result in FileResult
+                            itm = listView1.FindItemWithText((Translation.Items[17]).ToString(), true, 0); //find the result in FileResult
                             if (itm != null)
                             {
                                 itm.SubItems[2].Text = Result_lbl.Text; //modify selected result

@@ -425,7 +425,7 @@ namespace Crystal_X
                         if (listBox1.Text != "")
                         {
                             listBox2.Items.Add(Translation.Items[65]);
-                            EngineStatus_lbl.Text = Translation.Items[3] + Path.GetFileName(listBox1.Text);
+                            EngineStatus_lbl.Text = Translation.Items[66] + Path.GetFileName(listBox1.Text);
                         }
                     }
                 }

@@ -268,6 +268,11 @@ namespace Crystal_X
             // The "No" entry is always appended after any "Yes" entries are removed. The change
             // exists only in the list; this method does not write it back to Settings.txt.
             SettingsBox.Items.Add("Manual Comodo Analysis: No");
+            // Outside a checkup the analyses read "Start Checkup: No" before they reset the screen.
+            if (!SettingsBox.Items.Contains("Start Checkup: Yes") && !SettingsBox.Items.Contains("Start Checkup: No"))
+            {
+                SettingsBox.Items.Add("Start Checkup: No");
+            }
 
 
             // The MAFI option is forced off and its panel hidden at every start, whatever was

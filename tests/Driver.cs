@@ -73,6 +73,68 @@ namespace Crystal_X.Tests
             return lines;
         }
 
+        public string NewFile(string name, string content)
+        {
+            string path = Path.Combine(Profile, "files", name);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, content);
+            return path;
+        }
+
+        /// <summary>Runs the click and types the text into the chooser it opens, then Enter.</summary>
+        public void TypeIntoDialog(Action click, string text)
+        {
+            var typing = new Timer { Interval = 500 };
+            typing.Tick += (s, e) =>
+            {
+                typing.Stop();
+                SendKeys.SendWait(text);
+                SendKeys.Send("{ENTER}");
+            };
+            typing.Start();
+            click();
+            typing.Dispose();
+        }
+
+        /// <summary>Adds the file to the File Manager through Add file and its dialog.</summary>
+        public void AddFile(string path)
+        {
+            Get<Button>("FileManager_btn").PerformClick();
+            TypeIntoDialog(Get<Button>("XAddFile_btn").PerformClick, path);
+        }
+
+        public void Select(string path)
+        {
+            foreach (ListViewItem item in Get<ListView>("FileManager").Items)
+                item.Selected = item.Text == path;
+        }
+
+        /// <summary>Opens the File Manager, selects the file and analyzes it with the combo's entry.</summary>
+        public void Analyze(string path, string entry)
+        {
+            Get<Button>("FileManager_btn").PerformClick();
+            Select(path);
+            Get<ComboBox>("XServices_cmb").SelectedItem = entry;
+            Get<Button>("XAnalyze_btn").PerformClick();
+        }
+
+        /// <summary>The classification of the file's last row for the service, once it is no longer pending.</summary>
+        public string Verdict(string path, string service)
+        {
+            string verdict = null;
+            WaitFor(() =>
+            {
+                foreach (ListViewItem row in Get<ListView>("listView1").Items)
+                    if (row.Text == path && row.SubItems[1].Text == service)
+                        verdict = row.SubItems[2].Text;
+                return verdict != null && verdict != Translation(17);
+            }, service + " verdict for " + path);
+            return verdict;
+        }
+
+        /// <summary>Waits until no analysis runs: Analyze is enabled again.</summary>
+        public void WaitIdle() { WaitFor(() => Get<Button>("XAnalyze_btn").Enabled, "the end of the analysis"); }
+
         /// <summary>Modal boxes shown from now on are answered with this result.</summary>
         public void Answer(DialogResult result) { answer = result; }
 
@@ -98,14 +160,14 @@ namespace Crystal_X.Tests
             }
         }
 
-        // A message box records its text and takes the answer; so does any other modal dialog.
+        // A message box records its text and takes the answer.
         void CloseModalBoxes()
         {
             foreach (Form open in new List<Form>(OpenForms()))
             {
-                if (open == Form || !open.Modal) continue;
                 FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                Shown.Add(text != null ? (string)text.GetValue(open) : open.Text);
+                if (text == null) continue;
+                Shown.Add((string)text.GetValue(open));
                 open.DialogResult = answer;
             }
         }
@@ -118,7 +180,10 @@ namespace Crystal_X.Tests
         public void Dispose()
         {
             answering.Dispose();
-            if (Form != null) Form.Dispose();
+            if (Form == null) return;
+            Get<NotifyIcon>("notifyIcon1").Visible = false;
+            Form.Dispose();
+            Pump(100);
         }
     }
 }
