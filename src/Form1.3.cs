@@ -712,9 +712,6 @@ namespace Crystal_X
         private void Allservices_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
         private void Automaticanalyze_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
         private void Skip_lnk_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) { throw new NotImplementedException(); }
-        private void ConnectComodoFileIntelligence() { throw new NotImplementedException(); }
-        private void webBrowser2_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e) { throw new NotImplementedException(); }
-        private void Fileintelligence_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
 
         private void timer3_Tick(object sender, EventArgs e) { webBrowser1.Navigate(textBox1.Text); }
 
@@ -842,6 +839,69 @@ namespace Crystal_X
             // Only this service turns on timer2 at connect time, because its verdict is read by
             // polling the lookup page.
             timer2.Enabled = true;
+        }
+
+        private void ConnectComodoFileIntelligence()
+        {
+            listBox3.Items.Clear();
+            Result_lbl.Text = "File Intelligence result";
+            // The lookup is by the SHA-1 held in label2.Text; webBrowser2_DocumentCompleted reads it.
+            webBrowser2.Navigate("http://fileintelligence.comodo.com/windows/?sha1=" + label2.Text);
+            listBox2.Items.Add((Translation.Items[74]).ToString() + (Translation.Items[80]).ToString() + DateTime.Now.ToString());
+            progressBar1.Value = 8;
+        }
+
+        /// <summary>
+        /// Reads the File Intelligence verdict from its page. It ends the work on the file, or on
+        /// an all-services run goes on with the next queued file.
+        /// </summary>
+        private void webBrowser2_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
+        {
+            if (webBrowser2.DocumentText.Contains(FIMalware.Text))
+                Result_lbl.Text = "Malware";
+            else if (webBrowser2.DocumentText.Contains(FISafe.Text))
+                Result_lbl.Text = "Safe";
+            else if (webBrowser2.DocumentText.Contains(FIUnknown.Text))
+                Result_lbl.Text = "Unknown";
+            else
+                return; // about:blank after a cancel, or a page without a verdict
+
+            progressBar1.Value = 100;
+            listBox2.Items.Add(Translation.Items[72].ToString() + Translation.Items[80].ToString() + DateTime.Now.ToString());
+            listBox2.Items.Add(Translation.Items[18].ToString() + listBox1.Text);
+            listBox2.Items.Add(Translation.Items[73].ToString() + Result_lbl.Text);
+            listBox2.Items.Add(webBrowser2.Url.AbsoluteUri);
+            notifyIcon1.Visible = true;
+            notifyIcon1.ShowBalloonTip(10000, "Crystal X", Translation.Items[87].ToString(), ToolTipIcon.Info);
+            EngineStatus_lbl.Text = Translation.Items[88].ToString() + System.IO.Path.GetFileName(listBox1.Text);
+            var i1 = listView1.FindItemWithText(Translation.Items[17].ToString());
+            if (i1 != null)
+                i1.SubItems[2].Text = Result_lbl.Text;
+
+            ArrayList SCopyList = new ArrayList(SettingsBox.Items);
+            foreach (Object obj in SCopyList)
+            {
+                if (obj.Equals("All services: Yes"))
+                    SettingsBox.Items.Remove(obj);
+            }
+            listBox1.Items.Remove(listBox1.Text);
+            label2.Text = "Hash";
+            listBox3.Items.Clear();
+            Intelligence.Enabled = true;
+            CIMA.Enabled = true;
+            CAMAS.Enabled = true;
+            VirusTotal.Enabled = true;
+            Allservices.Enabled = true;
+            XAnalyze_btn.Enabled = true;
+            progressBar1.Value = 0;
+            Cancel_lnk.Visible = false;
+            Skip_lnk.Visible = false;
+            StPa_I.Visible = false;
+            Details_lnk.Visible = true;
+            if (listBox1.Items.Count != 0)
+            {
+                AutomaticAnalyzeStart();
+            }
         }
 
         private void ConnectCAMAS()

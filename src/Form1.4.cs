@@ -379,6 +379,11 @@ namespace Crystal_X
 					// its next use.
 					timer2.Interval = 10;
 					timer2.Enabled = false;
+					Intelligence.Enabled = true;
+					CIMA.Enabled = true;
+					CAMAS.Enabled = true;
+					VirusTotal.Enabled = true;
+					XAnalyze_btn.Enabled = true;
 					progressBar1.Value = 0;
 				}
 			}
@@ -413,6 +418,11 @@ namespace Crystal_X
 					listBox3.Items.Clear();
 					timer2.Interval = 10;
 					timer2.Enabled = false;
+					Intelligence.Enabled = true;
+					CIMA.Enabled = true;
+					CAMAS.Enabled = true;
+					VirusTotal.Enabled = true;
+					XAnalyze_btn.Enabled = true;
 					progressBar1.Value = 0;
 				}
 			}
@@ -447,6 +457,11 @@ namespace Crystal_X
 					listBox3.Items.Clear();
 					timer2.Interval = 10;
 					timer2.Enabled = false;
+					Intelligence.Enabled = true;
+					CIMA.Enabled = true;
+					CAMAS.Enabled = true;
+					VirusTotal.Enabled = true;
+					XAnalyze_btn.Enabled = true;
 					progressBar1.Value = 0;
 				}
 			}

@@ -143,15 +143,13 @@ namespace Crystal_X
                 }
                 else
                 {
-                    // Unlike the other verdict blocks, this branch leaves the service buttons and
-                    // XAnalyze_btn disabled. The else of the final check below enables the four
-                    // service buttons again, but it does not enable XAnalyze_btn.
                     listBox1.Items.Remove(listBox1.Text);
                     Cancel_lnk.Visible = false;
                     Details_lnk.Visible = true;
                     listBox3.Items.Clear();
                     timer2.Interval = 10;
                     timer2.Enabled = false;
+                    XAnalyze_btn.Enabled = true;
                     progressBar1.Value = 0;
                 }
             }

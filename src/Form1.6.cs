@@ -301,6 +301,66 @@ namespace Crystal_X
             }
         }
 
+        private void Fileintelligence_Click(object sender, EventArgs e)
+        {
+            DropZoneMonitor.EnableRaisingEvents = false;
+            DownloadsMonitor.EnableRaisingEvents = false;
+
+            listBox1.Items.Clear();
+            listBox3.Items.Clear();
+
+            if (FileManager.SelectedItems.Count > 0)
+            {
+                textBox1.Text = "";
+                ListViewItem itemX = FileManager.SelectedItems[0];
+                listBox1.Items.Add(itemX.SubItems[0].Text);
+                // The selection is made before hashing because listBox1.Text reads the selected
+                // entry; NictaTech is always sent an MD5 hash and the re-analysis checkbox is not
+                // consulted here.
+                listBox1.SetSelected(0, true);
+
+                label2.Text = GetSHA1HashFromFile(listBox1.Text);
+
+                // Disable further menu options
+                VirusTotal.Enabled = false;
+                CIMA.Enabled = false;
+                CAMAS.Enabled = false;
+                Intelligence.Enabled = false;
+                XAnalyze_btn.Enabled = false;
+                ConnectComodoFileIntelligence();
+
+                // Switch to checkup page
+                Checkup_btn.Visible = true;
+                Settings_btn.Visible = true;
+                Events_btn.Visible = true;
+                FileManager_btn.Visible = true;
+                listView1.Visible = true;
+                listBox2.Visible = false;
+                Main_btn.Visible = false;
+                CheckupRemove_btn.Visible = false;
+                CheckupIgnore_btn.Visible = false;
+
+                FileManager.Visible = false;
+                XAddFile_btn.Visible = false;
+                XRemove_btn.Visible = false;
+                XAnalyze_btn.Visible = false;
+                XServices_cmb.Visible = false;
+
+                Cancel_lnk.Visible = true;
+
+                // Add temporory checkup item
+                ListViewItem result = new ListViewItem();
+                result.Text = itemX.SubItems[0].Text;
+                result.SubItems.Add("File Intelligence");
+                result.SubItems.Add(Translation.Items[17].ToString());  // Checking
+                listView1.Items.Add(result);
+            }
+            else
+            {
+                MessageBox.Show(Translation.Items[67].ToString(), "Crystal X", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
         private void AboutInformation_Click(object sender, EventArgs e) { MessageBox.Show(About.Text, "Crystal X", MessageBoxButtons.OK, MessageBoxIcon.Information); }
 
         /// <summary>

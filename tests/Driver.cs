@@ -81,6 +81,27 @@ namespace Crystal_X.Tests
             return path;
         }
 
+        /// <summary>A minimal PE image (32- or 64-bit) followed by the given text.</summary>
+        public string NewPe(string name, bool is64, string tail)
+        {
+            var image = new byte[0x200];
+            image[0] = (byte)'M';
+            image[1] = (byte)'Z';
+            image[0x3C] = 0x80;
+            image[0x80] = (byte)'P';
+            image[0x81] = (byte)'E';
+            image[0x98] = is64 ? (byte)0x0B : (byte)0x0B;
+            image[0x99] = is64 ? (byte)0x02 : (byte)0x01;
+            string path = NewFile(name, "");
+            using (var file = File.OpenWrite(path))
+            {
+                file.Write(image, 0, image.Length);
+                byte[] text = System.Text.Encoding.ASCII.GetBytes(tail);
+                file.Write(text, 0, text.Length);
+            }
+            return path;
+        }
+
         /// <summary>Runs the click and types the text into the chooser it opens, then Enter.</summary>
         public void TypeIntoDialog(Action click, string text)
         {
