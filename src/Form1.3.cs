@@ -75,6 +75,10 @@ namespace Crystal_X
                     timer2.Enabled = false;
                     timer2.Interval = 10;
                     progressBar1.Value = 100;
+                    // Without File Intelligence, NictaTech is the last step of an all-services run.
+                    if (MAFI_cbox.Checked == false)
+                        while (SettingsBox.Items.Contains("All services: Yes"))
+                            SettingsBox.Items.Remove("All services: Yes");
 
                     //if the file has been found in Intelligence, we show details in EngineStatus field
                     if (SettingsBox.Items.Contains("Start Checkup: No"))
@@ -704,14 +708,172 @@ namespace Crystal_X
         /// Reloads the current URL on every tick so that webBrowser1.DocumentText, which timer2
         /// inspects, reflects the latest state of the service page.
         /// </summary>
-        private void AllValkyrie() { throw new NotImplementedException(); }
-        private void AllCAMAS() { throw new NotImplementedException(); }
-        private void AllNictaTech() { throw new NotImplementedException(); }
-        private void AllComodoFileIntelligence() { throw new NotImplementedException(); }
-        private void AutomaticAnalyzeStart() { throw new NotImplementedException(); }
-        private void Allservices_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void Automaticanalyze_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void Skip_lnk_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) { throw new NotImplementedException(); }
+
+        #region ALL SERVICES
+        // The steps of an all-services run after VirusTotal. Each starts its service for the file
+        // at the head of the queue as that service's single click does, and adds the file's row.
+        private void AllValkyrie()
+        {
+            textBox1.Text = "";
+            listBox1.SetSelected(0, true);
+            if (ManualReanalyzeCheckbox.Checked == true)
+            {
+                ConnectCIMA();
+            }
+            else
+            {
+                label2.Text = GetSHA1HashFromFile(listBox1.Text);
+                NoUploadValkyrie();
+            }
+            AddAnalysisRow("Valkyrie");
+        }
+
+        private void AllCAMAS()
+        {
+            textBox1.Text = "";
+            listBox1.SetSelected(0, true);
+            if (ManualReanalyzeCheckbox.Checked == true)
+            {
+                ConnectCAMAS();
+            }
+            else
+            {
+                label2.Text = GetSHA256HashFromFile(listBox1.Text);
+                NoUploadCAMAS();
+            }
+            AddAnalysisRow("CAMAS");
+        }
+
+        private void AllNictaTech()
+        {
+            textBox1.Text = "";
+            listBox1.SetSelected(0, true);
+            label2.Text = GetMd5HashFromFile(listBox1.Text);
+            ConnectNictaTech();
+            AddAnalysisRow("NictaTech");
+        }
+
+        private void AllComodoFileIntelligence()
+        {
+            textBox1.Text = "";
+            listBox1.SetSelected(0, true);
+            label2.Text = GetSHA1HashFromFile(listBox1.Text);
+            ConnectComodoFileIntelligence();
+            AddAnalysisRow("File Intelligence");
+        }
+
+        private void AddAnalysisRow(string service)
+        {
+            ListViewItem result = new ListViewItem();
+            result.Text = listBox1.Text;
+            result.SubItems.Add(service);
+            result.SubItems.Add(Translation.Items[17].ToString());  // Checking
+            listView1.Items.Add(result);
+        }
+
+        /// <summary>
+        /// Starts the all-services run for the file at the head of the queue, as the
+        /// all-services entry of XAnalyze_btn_Click does for one file.
+        /// </summary>
+        private void AutomaticAnalyzeStart()
+        {
+            SettingsBox.Items.Add("All services: Yes");
+            textBox1.Text = "";
+            listBox1.SetSelected(0, true);
+            VirusTotal.Enabled = false;
+            CIMA.Enabled = false;
+            CAMAS.Enabled = false;
+            Intelligence.Enabled = false;
+            XAnalyze_btn.Enabled = false;
+            if (ManualReanalyzeCheckbox.Checked == true)
+            {
+                ConnectVirusTotal();
+            }
+            else
+            {
+                label2.Text = GetSHA256HashFromFile(listBox1.Text);
+                NoUploadVirusTotal();
+            }
+            Checkup_btn.Visible = true;
+            Settings_btn.Visible = true;
+            Events_btn.Visible = true;
+            FileManager_btn.Visible = true;
+            listView1.Visible = true;
+            listBox2.Visible = false;
+            Main_btn.Visible = false;
+            CheckupRemove_btn.Visible = false;
+            CheckupIgnore_btn.Visible = false;
+            FileManager.Visible = false;
+            XAddFile_btn.Visible = false;
+            XRemove_btn.Visible = false;
+            XAnalyze_btn.Visible = false;
+            XServices_cmb.Visible = false;
+            Cancel_lnk.Visible = true;
+            Skip_lnk.Visible = true;
+            StPa_I.Visible = true;
+            AddAnalysisRow("VirusTotal");
+        }
+
+        private void Allservices_Click(object sender, EventArgs e)
+        {
+            XServices_cmb.SelectedItem = Translation.Items[11].ToString();
+            XAnalyze_btn_Click(sender, e);
+        }
+
+        private void Automaticanalyze_Click(object sender, EventArgs e)
+        {
+            XServices_cmb.SelectedItem = Translation.Items[12].ToString();
+            XAnalyze_btn_Click(sender, e);
+        }
+
+        /// <summary>
+        /// Moves an all-services run past the service it waits on: that service's pending row
+        /// goes, and the next service starts, or the file is done.
+        /// </summary>
+        private void Skip_lnk_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            timer1.Enabled = false;
+            timer2.Enabled = false;
+            timer2.Interval = 10;
+            timer3.Enabled = false;
+            timer4.Enabled = false;
+            ListViewItem pending = listView1.FindItemWithText(Translation.Items[17].ToString());
+            if (pending == null)
+                return;
+            string service = pending.SubItems[1].Text;
+            listView1.Items.Remove(pending);
+            if (service == "VirusTotal")
+                AllValkyrie();
+            else if (service == "Valkyrie")
+                AllCAMAS();
+            else if (service == "CAMAS")
+                AllNictaTech();
+            else if (service == "NictaTech" && MAFI_cbox.Checked == true)
+                AllComodoFileIntelligence();
+            else
+            {
+                webBrowser2.Navigate("about:blank");
+                while (SettingsBox.Items.Contains("All services: Yes"))
+                    SettingsBox.Items.Remove("All services: Yes");
+                listBox1.Items.Remove(listBox1.Text);
+                label2.Text = "Hash";
+                listBox3.Items.Clear();
+                Intelligence.Enabled = true;
+                CIMA.Enabled = true;
+                CAMAS.Enabled = true;
+                VirusTotal.Enabled = true;
+                XAnalyze_btn.Enabled = true;
+                progressBar1.Value = 0;
+                Cancel_lnk.Visible = false;
+                Skip_lnk.Visible = false;
+                StPa_I.Visible = false;
+                if (listBox1.Items.Count != 0)
+                {
+                    AutomaticAnalyzeStart();
+                }
+            }
+        }
+        #endregion
 
         private void timer3_Tick(object sender, EventArgs e) { webBrowser1.Navigate(textBox1.Text); }
 

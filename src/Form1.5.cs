@@ -705,11 +705,10 @@ namespace Crystal_X
             if (XServices_cmb.SelectedItem.ToString() == Translation.Items[11].ToString())
             {
                 // This mode is marked by adding a text entry to SettingsBox, which CIMAReCheck
-                // checks later. Each click adds one more copy of the entry, even when no file is
-                // selected.
-                SettingsBox.Items.Add("All services: Yes");
+                // checks later; the end of the run removes it.
                 if (FileManager.SelectedItems.Count > 0)
                 {
+                    SettingsBox.Items.Add("All services: Yes");
                     textBox1.Text = "";
                     ListViewItem itmX = FileManager.SelectedItems[0];
                     listBox1.Items.Add(itmX.SubItems[0].Text);
