@@ -50,9 +50,12 @@ case "${1:-}" in
         cp "$out/liburlmon.so" "$out/mono-webkit.dll" tests/bin/Debug/
         environment
         mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-            "$top/tests/bin/Debug/CrystalX.Tests.dll" -parallel none -noshadow -noappdomain "${@:2}" | tee "$run/tests.log"
+            "$top/tests/bin/Debug/CrystalX.Tests.dll" -parallel none -noshadow -noappdomain "${@:2}" | tee "$run/tests.log" || true
+        # Judged by the runner's summary: Mono's WinForms may fail in its finalizers at exit.
         sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\).*/\1 \2 \3/p' "$run/tests.log" |
-            awk '{ print "tests: " $1 - $2 - $3 " passed, " $2 + $3 " failed"; exit ($2 + $3 > 0) }'
+            awk '{ passed = $1 - $2 - $3; failed = $2 + $3; found = 1 }
+                 END { if (!found) { print "tests: the runner gave no summary"; exit 1 }
+                       print "tests: " passed " passed, " failed " failed"; exit (failed > 0) }'
         ;;
     start)
         build

@@ -225,8 +225,10 @@ namespace Crystal_X
             if (SettingsBox.Items.Contains("Minimize on Startup: Yes"))
             {
                 MinimizeonStartupCheckbox.Checked = true;
-                WindowState = System.Windows.Forms.FormWindowState.Minimized;
+                // The taskbar flag goes first: changing it recreates the window, which Mono can't
+                // map once the window is minimized.
                 ShowInTaskbar = false;
+                WindowState = System.Windows.Forms.FormWindowState.Minimized;
             }
 
             if (SettingsBox.Items.Contains("Minimize on Startup: No"))

@@ -48,8 +48,17 @@ namespace Crystal_X.Tests
 
         public void Restart()
         {
-            Form.Dispose();
+            Close();
             Start();
+        }
+
+        void Close()
+        {
+            NotifyIcon icon = Get<NotifyIcon>("notifyIcon1");
+            icon.Visible = false;
+            icon.Dispose();
+            Form.Dispose();
+            Pump(100);
         }
 
         /// <summary>A control, menu item or component of the form, by its field name.</summary>
@@ -201,10 +210,7 @@ namespace Crystal_X.Tests
         public void Dispose()
         {
             answering.Dispose();
-            if (Form == null) return;
-            Get<NotifyIcon>("notifyIcon1").Visible = false;
-            Form.Dispose();
-            Pump(100);
+            if (Form != null) Close();
         }
     }
 }
