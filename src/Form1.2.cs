@@ -280,6 +280,9 @@ namespace Crystal_X
                     // The date marker is saved before any elevation prompt. If the user then
                     // cancels elevation, today's checkup is considered done without having run.
                     SettingsBox.Items.Add("Daily Checkup date: " + DateTime.Today.ToShortDateString());
+                    // The files are read as a checkup, and the end of the checkup saves "No" again.
+                    SettingsBox.Items.Remove("Start Checkup: No");
+                    SettingsBox.Items.Add("Start Checkup: Yes");
                     string filepath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Crystal X\\Settings.txt";
                     TextWriter tw5 = new StreamWriter(filepath);
                     String text5 = "";

@@ -25,13 +25,100 @@ namespace Crystal_X
         }
 
 
-        private void Checkup_btn_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void ListFiles(string folder) { throw new NotImplementedException(); }
-        private void Checkup_Tick(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void Stop_btn_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) { throw new NotImplementedException(); }
-        private void Pause_btn_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) { throw new NotImplementedException(); }
-        private void CheckupRemove_btn_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
-        private void CheckupIgnore_btn_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        // The checkup runs as at a start with "Start Checkup: Yes": Settings() lists the files and
+        // takes the checkup layout.
+        private void Checkup_btn_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(Checkupmode_txt.Text, "Crystal X", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            SettingsBox.Items.Remove("Start Checkup: No");
+            SettingsBox.Items.Add("Start Checkup: Yes");
+            Settings();
+        }
+        // Queues the executable files under the folder, its subfolders included, for the Checkup
+        // timer. A folder that is missing or unreadable adds nothing.
+        private void ListFiles(string folder)
+        {
+            Checkup.Enabled = true;
+            Stop_btn.Visible = true;
+            Pause_btn.Visible = true;
+            StPa_I.Visible = true;
+            if (!Directory.Exists(folder))
+                return;
+            try
+            {
+                foreach (string file in Directory.GetFiles(folder, "*.exe"))
+                {
+                    CheckupAllFiles.Items.Add(file);
+                    CheckupAllFiles2.Items.Add(file);
+                }
+                foreach (string subfolder in Directory.GetDirectories(folder))
+                    ListFiles(subfolder);
+            }
+            catch (UnauthorizedAccessException)
+            {
+            }
+        }
+        // Moves one listed file a tick into the queue, counting; the full queue goes to the checks.
+        private void Checkup_Tick(object sender, EventArgs e)
+        {
+            if (CheckupAllFiles.Items.Count != 0)
+            {
+                listBox1.Items.Add(CheckupAllFiles.Items[0]);
+                CheckupAllFiles.Items.RemoveAt(0);
+                EngineStatus_lbl.Text = Translation.Items[5] + listBox1.Items.Count.ToString() + " / " + CheckupAllFiles2.Items.Count.ToString();
+                progressBar1.Value = listBox1.Items.Count * 100 / CheckupAllFiles2.Items.Count;
+            }
+            else
+            {
+                Checkup.Enabled = false;
+                progressBar1.Value = 0;
+                Checkupfilescheck();
+            }
+        }
+        private void Stop_btn_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            Checkup.Enabled = false;
+            timer2.Enabled = false;
+            timer2.Interval = 10;
+            webBrowser1.Navigate("about:blank");
+            CheckupAllFiles.Items.Clear();
+            listBox1.Items.Clear();
+            var pending = listView1.FindItemWithText(Translation.Items[17].ToString());
+            if (pending != null)
+                listView1.Items.Remove(pending);
+            Checkupfilescheck();
+        }
+        // Pause holds the listing or the lookups where they are; Continue goes on.
+        private void Pause_btn_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            if (Pause_btn.Text == Translation.Items[4].ToString())
+            {
+                Checkup.Enabled = false;
+                timer2.Enabled = false;
+                Pause_btn.Text = Translation.Items[3].ToString();
+            }
+            else
+            {
+                if (CheckupAllFiles.Items.Count != 0)
+                    Checkup.Enabled = true;
+                else
+                    timer2.Enabled = true;
+                Pause_btn.Text = Translation.Items[4].ToString();
+            }
+        }
+        private void CheckupRemove_btn_Click(object sender, EventArgs e)
+        {
+            foreach (ListViewItem item in listView1.SelectedItems)
+            {
+                File.Delete(item.Text);
+                listView1.Items.Remove(item);
+            }
+        }
+        private void CheckupIgnore_btn_Click(object sender, EventArgs e)
+        {
+            foreach (ListViewItem item in listView1.SelectedItems)
+                listView1.Items.Remove(item);
+        }
         private void Checkupfilescheck()
         {
             if (listBox1.Items.Count != 0)
@@ -64,6 +151,12 @@ namespace Crystal_X
                 theFile.Write(theWriteString);
                 theFile.Close(); theFile.Dispose();
                 CheckupAllFiles.Items.Clear(); CheckupAllFiles2.Items.Clear(); FlushMemory();                   
+                if (SettingsBox.Items.Contains("Checkup Create log: Yes"))
+                    listBox2.Items.Add(Translation.Items[91].ToString() + DateTime.Now);
+                // Settings() leaves the folder monitors off while a checkup runs.
+                DropZoneMonitor.EnableRaisingEvents = DropZoneCheckbox.Checked;
+                DownloadsMonitor.EnableRaisingEvents = DownloadsCheckbox.Checked;
+                Pause_btn.Text = Translation.Items[4].ToString();
                 return;
             }
         }

@@ -22,10 +22,14 @@ namespace Crystal_X.Tests
 
         public Driver(bool start = true)
         {
+            // The profile's application data, Desktop and Program Files are folders of their own.
             Profile = Path.Combine(Path.GetTempPath(), "crystal-x-tests", Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(Profile, "Desktop"));
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Profile);
-            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.Combine(Profile, "Desktop"));
+            Directory.CreateDirectory(AppData);
+            Directory.CreateDirectory(Desktop);
+            Directory.CreateDirectory(ProgramFiles);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", AppData);
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Desktop);
+            Environment.SetEnvironmentVariable("PROGRAMFILES", ProgramFiles);
             // The folder holding the one named "C:\" that stands in for the system drive.
             Directory.SetCurrentDirectory(Environment.GetEnvironmentVariable("RUN_DIR"));
             answering.Tick += (s, e) => CloseModalBoxes();
@@ -35,7 +39,13 @@ namespace Crystal_X.Tests
 
         public static string Services => Environment.GetEnvironmentVariable("SERVICES_DIR");
 
-        public string SettingsPath => Path.Combine(Profile, "Crystal X", "Settings.txt");
+        public string AppData => Path.Combine(Profile, "config");
+
+        public string Desktop => Path.Combine(Profile, "Desktop");
+
+        public string ProgramFiles => Path.Combine(Profile, "Program Files");
+
+        public string SettingsPath => Path.Combine(AppData, "Crystal X", "Settings.txt");
 
         public string SettingsText => File.ReadAllText(SettingsPath);
 

@@ -80,7 +80,7 @@ namespace Crystal_X.Tests
         {
             using (var app = new Driver())
             {
-                string startup = Path.Combine(app.Profile, "Microsoft", "Windows", "Start Menu", "Programs", "Startup");
+                string startup = Path.Combine(app.AppData, "Microsoft", "Windows", "Start Menu", "Programs", "Startup");
                 Directory.CreateDirectory(startup);
                 OpenSettings(app);
                 app.Get<CheckBox>("StartwithWindowsChekbox").Checked = true;
