@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds the program and its stand-ins, runs the tests, or starts the program, under Mono.
-#   ./run.sh build    builds the program, the browser engine stand-in and the urlmon stand-in
+#   ./run.sh build    builds the program and the stand-ins of stubs/
 #   ./run.sh test     builds, then runs the tests with the services stand-in
 #   ./run.sh start    builds, then starts the program with the services stand-in
 # Without a display, Xvfb and a window manager are started for the run.
@@ -14,15 +14,18 @@ build() {
     dotnet build src -c Debug -nologo -v q
     dotnet build stubs/mono-webkit -c Debug -o "$out" -nologo -v q
     gcc -shared -fPIC -o "$out/liburlmon.so" stubs/urlmon/urlmon.c
+    mcs -nologo -out:stubs/services/updater.exe stubs/updater/Updater.cs
 }
 
 # The environment of shared/DESIGN.md: the folder standing in for the C: drive, Mono's path
 # mapping and browser engine, the services stand-in as proxy, and a display.
 environment() {
     mkdir -p "$run/C:\\" "$run/services"
-    export SERVICES_DIR="$run/services" RUN_DIR="$run"
+    # "C:\dir\file" reaches the folder through the link "C:" (backslashes read as slashes).
+    ln -sfn 'C:\' "$run/C:"
+    export SERVICES_DIR="$run/services" RUN_DIR="$run" PATH="$top/stubs/explorer:$PATH"
     cd "$run"
-    export MONO_IOMAP=all MONO_BROWSER_ENGINE=webkit
+    export MONO_IOMAP=case MONO_BROWSER_ENGINE=webkit
     local port=${SERVICES_PORT:-18080}
     python3 "$top/stubs/services/services.py" "$port" "$run/services" > "$run/services.log" 2>&1 &
     pids=$!

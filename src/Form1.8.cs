@@ -642,7 +642,7 @@ namespace Crystal_X
         {
             WebClient client = new WebClient();
             client.DownloadFile("http://downloads.example/updater", Application.StartupPath + "\\Updater.exe");
-            Process.Start(Application.StartupPath + "\\Updater.exe");
+            Process.Start(Path.Combine(Application.StartupPath, "Updater.exe"));
             System.GC.Collect();
             Application.Exit();
         }

@@ -18,6 +18,7 @@ namespace Crystal_X.Tests
         public Form1 Form;
         public readonly List<string> Shown = new List<string>();
         DialogResult answer = DialogResult.Cancel;
+        bool acceptDialog;
         readonly Timer answering = new Timer { Interval = 200 };
 
         public Driver(bool start = true)
@@ -175,6 +176,9 @@ namespace Crystal_X.Tests
         /// <summary>Waits until no analysis runs: Analyze is enabled again.</summary>
         public void WaitIdle() { WaitFor(() => Get<Button>("XAnalyze_btn").Enabled, "the end of the analysis"); }
 
+        /// <summary>The next modal dialog that is no message box (a folder chooser) is accepted as it opens.</summary>
+        public void AcceptNextDialog() { acceptDialog = true; }
+
         /// <summary>Modal boxes shown from now on are answered with this result.</summary>
         public void Answer(DialogResult result) { answer = result; }
 
@@ -200,15 +204,22 @@ namespace Crystal_X.Tests
             }
         }
 
-        // A message box records its text and takes the answer.
+        // A message box records its text and takes the answer; a dialog to accept is accepted.
         void CloseModalBoxes()
         {
             foreach (Form open in new List<Form>(OpenForms()))
             {
                 FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                if (text == null) continue;
-                Shown.Add((string)text.GetValue(open));
-                open.DialogResult = answer;
+                if (text != null)
+                {
+                    Shown.Add((string)text.GetValue(open));
+                    open.DialogResult = answer;
+                }
+                else if (acceptDialog && open.Modal)
+                {
+                    acceptDialog = false;
+                    open.DialogResult = DialogResult.OK;
+                }
             }
         }
 

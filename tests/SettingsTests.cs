@@ -102,7 +102,7 @@ namespace Crystal_X.Tests
                 app.Get<CheckBox>("MinimizeonStartupCheckbox").Checked = true;
                 app.Get<Button>("Apply_btn").PerformClick();
                 app.Restart();
-                Assert.Equal(FormWindowState.Minimized, app.Form.WindowState);
+                app.WaitFor(() => app.Form.WindowState == FormWindowState.Minimized, "the minimized window", 10);
                 Assert.False(app.Form.ShowInTaskbar);
             }
         }
