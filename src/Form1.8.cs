@@ -328,9 +328,12 @@ namespace Crystal_X
         {
             timer4.Enabled = true;
         }
-        // Types the queued file into the chooser the page's file field opened.
+        // Types the queued file into the chooser the page's file field opened, once the chooser
+        // has the keyboard.
         private void timer1_Tick(object sender, EventArgs e)
         {
+            if (Form.ActiveForm == this)
+                return;
             timer1.Enabled = false;
             SendKeys.SendWait(listBox1.Text);
             SendKeys.Send("{ENTER}");
