@@ -50,9 +50,13 @@ namespace Crystal_X.Tests
 
         public string SettingsText => File.ReadAllText(SettingsPath);
 
+        /// <summary>Runs with each new form before it is shown.</summary>
+        public Action<Form1> Created = form => { };
+
         public void Start()
         {
             Form = new Form1();
+            Created(Form);
             Form.Show();
             Pump(300);
         }

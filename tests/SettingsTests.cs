@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -101,8 +102,13 @@ namespace Crystal_X.Tests
                 OpenSettings(app);
                 app.Get<CheckBox>("MinimizeonStartupCheckbox").Checked = true;
                 app.Get<Button>("Apply_btn").PerformClick();
+                // The state the load asked for: Mono's WindowState reads back what the window
+                // manager did with it, which may come later.
+                object asked = null;
+                app.Created = form => form.Load += (s, e) =>
+                    asked = typeof(Form).GetField("window_state", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                 app.Restart();
-                app.WaitFor(() => app.Form.WindowState == FormWindowState.Minimized, "the minimized window", 10);
+                Assert.Equal(FormWindowState.Minimized, asked);
                 Assert.False(app.Form.ShowInTaskbar);
             }
         }
