@@ -106,9 +106,7 @@ namespace Crystal_X
 
                         if (SettingsBox.Items.Contains("Checkup Create log: Yes"))
                         {
-                            // The elevated and non-elevated branches write different log lines.
-                            // This one uses translated text, while the branch below writes the
-                            // fixed English "Checkup started: ".
+                            // The start line is in the current language, as in the branch below.
                             listBox2.Items.Add(Translation.Items[90].ToString() + DateTime.Now);
                         }
 
@@ -201,7 +199,7 @@ namespace Crystal_X
 
                     if (SettingsBox.Items.Contains("Checkup Create log: Yes"))
                     {
-                        listBox2.Items.Add("Checkup started: " + DateTime.Now);
+                        listBox2.Items.Add(Translation.Items[90].ToString() + DateTime.Now);
                     }
                     TopMost = false;
                     ShowInTaskbar = true;
@@ -395,7 +393,7 @@ namespace Crystal_X
 
                         if (SettingsBox.Items.Contains("Checkup Create log: Yes"))
                         {
-                            listBox2.Items.Add("Checkup started: " + DateTime.Now);
+                            listBox2.Items.Add(Translation.Items[90].ToString() + DateTime.Now);
                         }
                         TopMost = false;
                         ShowInTaskbar = true;

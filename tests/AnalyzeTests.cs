@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -38,10 +39,34 @@ namespace Crystal_X.Tests
                 app.Call("Details_lnk_LinkClicked", app.Get<LinkLabel>("Details_lnk"), null);
                 Assert.True(app.Get<ListBox>("listBox2").Visible);
                 Assert.True(app.Get<Button>("Clearlog_btn").Visible);
+                string saved = Path.Combine(app.Profile, "events.txt");
+                app.TypeIntoDialog(app.Get<Button>("Savelog_btn").PerformClick, saved);
+                Assert.Equal(app.Log(), File.ReadAllLines(saved));
                 app.Get<Button>("Clearlog_btn").PerformClick();
                 Assert.Empty(app.Log());
                 app.Get<Button>("Main_btn").PerformClick();
                 Assert.True(app.Get<ListView>("listView1").Visible);
+            }
+        }
+
+        [Fact]
+        public void DraggingAFolderAddsItsProgramsAndBatchFiles()
+        {
+            using (var app = new Driver())
+            {
+                string program = app.NewFile("dragged/tool.exe", Unseen());
+                app.NewFile("dragged/run.bat", Unseen());
+                app.NewFile("dragged/notes.txt", Unseen());
+                app.Get<Button>("FileManager_btn").PerformClick();
+                var data = new DataObject(DataFormats.FileDrop, new[] { Path.GetDirectoryName(program) });
+                app.Call("FileManager_DragDrop", app.Get<ListView>("FileManager"), new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                var added = app.Get<ListView>("FileManager").Items.Cast<ListViewItem>().Select(item => Path.GetFileName(item.Text.Replace('\\', '/'))).ToArray();
+                Assert.Equal(new[] { "tool.exe", "run.bat" }, added);
+
+                app.Get<ListView>("FileManager").Items[0].Selected = true;
+                app.Get<ComboBox>("XServices_cmb").SelectedItem = app.Translation(10) + "NictaTech";
+                app.Get<Button>("XAnalyze_btn").PerformClick();
+                Assert.Equal("Unknown", app.Verdict(app.Get<ListView>("FileManager").Items[0].Text, "NictaTech"));
             }
         }
 

@@ -73,6 +73,12 @@ namespace Crystal_X.Tests
                 string tip = app.Get<ToolTip>("SettingsInformation").GetToolTip(app.Get<CheckBox>("QuickModeCheckbox"));
                 Assert.Equal(app.Translation(113), tip);
                 Assert.NotEqual("Checkup will be faster (critical areas)", tip);
+
+                app.Answer(DialogResult.OK);
+                app.Get<Button>("Checkup_btn").PerformClick();
+                app.WaitFor(() => app.Get<Button>("Main_btn").Enabled, "the end of the checkup");
+                Assert.Contains(app.Log(), line => line.StartsWith("Überprüfung gestartet"));
+                Assert.Contains(app.Log(), line => line.StartsWith(app.Translation(91)));
             }
         }
 
