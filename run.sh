@@ -8,7 +8,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 top=$(pwd)
 out="$top/src/bin/Debug"
-run="$top/.run"
+run="$top/run"
 
 build() {
     dotnet build src -c Debug -nologo -v q
@@ -17,13 +17,14 @@ build() {
     mcs -nologo -out:stubs/services/updater.exe stubs/updater/Updater.cs
 }
 
-# The environment of shared/DESIGN.md: the folder standing in for the C: drive, Mono's path
-# mapping and browser engine, the services stand-in as proxy, and a display.
+# The environment of shared/DESIGN.md: the folder standing in for the C: drive with its Program
+# Files, Mono's path mapping and browser engine, the services stand-in as proxy, and a display.
 environment() {
-    mkdir -p "$run/C:\\" "$run/services"
+    mkdir -p "$run/C:\\/Program Files" "$run/services"
     # "C:\dir\file" reaches the folder through the link "C:" (backslashes read as slashes).
     ln -sfn 'C:\' "$run/C:"
-    export SERVICES_DIR="$run/services" RUN_DIR="$run" PATH="$top/stubs/explorer:$PATH"
+    export SERVICES_DIR="$run/services" RUN_DIR="$run" PROGRAMFILES="$run/C:\\/Program Files"
+    export PATH="$top/stubs/explorer:$top/stubs/browser:$PATH"
     cd "$run"
     export MONO_IOMAP=case MONO_BROWSER_ENGINE=webkit
     local port=${SERVICES_PORT:-18080}
@@ -37,6 +38,10 @@ environment() {
         pids="$pids $!"
         sleep 1
         openbox > /dev/null 2>&1 &
+        pids="$pids $!"
+        sleep 1
+        # The system tray that holds the program's icon.
+        trayer --edge bottom --align right --widthtype request --height 24 > /dev/null 2>&1 &
         pids="$pids $!"
         sleep 1
     fi
@@ -63,6 +68,8 @@ case "${1:-}" in
     start)
         build
         environment
+        # The startup folder every Windows profile has (Start with Windows copies the program there).
+        mkdir -p "${XDG_CONFIG_HOME:-$HOME/.config}/Microsoft/Windows/Start Menu/Programs/Startup"
         mono "$out/Crystal X.exe"
         ;;
     *)

@@ -223,10 +223,9 @@ namespace Crystal_X
             if (SettingsBox.Items.Contains("Minimize on Startup: Yes"))
             {
                 MinimizeonStartupCheckbox.Checked = true;
-                // The taskbar flag goes first: changing it recreates the window, which Mono can't
-                // map once the window is minimized.
-                ShowInTaskbar = false;
                 WindowState = System.Windows.Forms.FormWindowState.Minimized;
+                // Changing the taskbar flag recreates the window, so it waits until the window is up.
+                BeginInvoke(new Action(() => ShowInTaskbar = false));
             }
 
             if (SettingsBox.Items.Contains("Minimize on Startup: No"))

@@ -704,11 +704,6 @@ namespace Crystal_X
             }
         }
 
-        /// <summary>
-        /// Reloads the current URL on every tick so that webBrowser1.DocumentText, which timer2
-        /// inspects, reflects the latest state of the service page.
-        /// </summary>
-
         #region ALL SERVICES
         // The steps of an all-services run after VirusTotal. Each starts its service for the file
         // at the head of the queue as that service's single click does, and adds the file's row.
@@ -875,6 +870,10 @@ namespace Crystal_X
         }
         #endregion
 
+        /// <summary>
+        /// Reloads the current URL on every tick so that webBrowser1.DocumentText, which timer2
+        /// inspects, reflects the latest state of the service page.
+        /// </summary>
         private void timer3_Tick(object sender, EventArgs e) { webBrowser1.Navigate(textBox1.Text); }
 
         #endregion

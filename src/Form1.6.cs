@@ -315,8 +315,8 @@ namespace Crystal_X
                 ListViewItem itemX = FileManager.SelectedItems[0];
                 listBox1.Items.Add(itemX.SubItems[0].Text);
                 // The selection is made before hashing because listBox1.Text reads the selected
-                // entry; NictaTech is always sent an MD5 hash and the re-analysis checkbox is not
-                // consulted here.
+                // entry; File Intelligence is always sent a SHA-1 hash and the re-analysis checkbox
+                // is not consulted here.
                 listBox1.SetSelected(0, true);
 
                 label2.Text = GetSHA1HashFromFile(listBox1.Text);

@@ -349,6 +349,7 @@ namespace Crystal_X
             webBrowser2.Navigate("about:blank");
             webBrowser3.Navigate("about:blank");
             listBox2.Items.Add(Translation.Items[71].ToString() + Translation.Items[80].ToString() + DateTime.Now.ToString());
+            EngineStatus_lbl.Text = Translation.Items[2].ToString();
             var copy = new ArrayList(SettingsBox.Items); //To avoid InvalidOperationException
             foreach (var item in copy)
                 if (item.Equals("All services: Yes"))

@@ -72,7 +72,10 @@ namespace Crystal_X
             for (int i = 0; i < processes.Length; i++)
             {
                 Process process = processes[i];
-                if (process.ProcessName.StartsWith(projectName) && process.Id != currentId)
+                string name;
+                // Mono reads the name only now; a process that has ended since the list throws.
+                try { name = process.ProcessName; } catch (InvalidOperationException) { continue; }
+                if (name.StartsWith(projectName) && process.Id != currentId)
                 {
                     process.Kill();
                 }

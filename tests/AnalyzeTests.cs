@@ -139,6 +139,7 @@ namespace Crystal_X.Tests
                 Assert.Empty(app.Get<ListBox>("listBox1").Items);
                 app.Pump(7000);
                 Assert.Equal(app.Translation(71), app.Verdict(file, "VirusTotal"));
+                Assert.Equal(app.Translation(2), app.Get<Label>("EngineStatus_lbl").Text);
                 Assert.StartsWith(app.Translation(71), app.Log()[app.Log().Count - 1]);
             }
         }

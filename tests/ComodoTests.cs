@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -85,9 +87,16 @@ namespace Crystal_X.Tests
         {
             using (var app = new Driver())
             {
+                // OK on the question opens the website (the browser stand-in records it).
+                string log = Path.Combine(Environment.GetEnvironmentVariable("RUN_DIR"), "browser.log");
+                File.Delete(log);
+                app.Answer(DialogResult.OK);
                 app.Get<Button>("Settings_btn").PerformClick();
                 app.Get<CheckBox>("MAFI_cbox").Checked = true;
                 Assert.Equal(new[] { app.Translation(111) }, app.Shown);
+                app.WaitFor(() => File.Exists(log), "the browser stand-in");
+                Assert.Equal("www.product-site.example", File.ReadAllText(log).Trim());
+                Assert.True(app.Form.Visible);
                 Assert.True(app.Get<Button>("Apply_btn").Enabled);
                 app.Get<Button>("Apply_btn").PerformClick();
                 app.Get<Button>("Main_btn").PerformClick();

@@ -1,6 +1,6 @@
+using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -101,21 +101,21 @@ namespace Crystal_X.Tests
         }
 
         [Fact]
-        public void MinimizeOnStartUpStartsMinimizedOutOfTheTaskbar()
+        public void MinimizeOnStartUpStartsOneWindowMinimizedOutOfTheTaskbar()
         {
             using (var app = new Driver())
             {
                 OpenSettings(app);
                 app.Get<CheckBox>("MinimizeonStartupCheckbox").Checked = true;
                 app.Get<Button>("Apply_btn").PerformClick();
-                // The state the load asked for: Mono's WindowState reads back what the window
-                // manager did with it, which may come later.
-                object asked = null;
-                app.Created = form => form.Load += (s, e) =>
-                    asked = typeof(Form).GetField("window_state", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                int loads = 0;
+                app.Created = form => form.Load += (s, e) => loads++;
                 app.Restart();
-                Assert.Equal(FormWindowState.Minimized, asked);
-                Assert.False(app.Form.ShowInTaskbar);
+                app.Pump(1500);
+                Assert.Equal(1, loads);
+                IntPtr window = Assert.Single(Desktop.Windows(app.Form.Text));
+                Assert.Equal(Desktop.Iconic, Desktop.State(window));
+                Assert.Contains("_NET_WM_STATE_SKIP_TASKBAR", Desktop.NetStates(window));
             }
         }
     }

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -20,6 +21,28 @@ namespace Crystal_X.Tests
                 app.Restart();
                 Assert.True(app.Get<CheckBox>("QuickModeCheckbox").Checked);
                 Assert.Contains("Quick Mode: Yes,", app.SettingsText);
+            }
+        }
+
+        [Fact]
+        public void StartsWhileOtherProcessesEnd()
+        {
+            // Processes that end while the start looks through the process list.
+            using (var busy = Process.Start(new ProcessStartInfo("sh", "-c 'while :; do /bin/true; done'") { UseShellExecute = false }))
+            using (var app = new Driver())
+            {
+                try
+                {
+                    for (int i = 0; i < 10; i++)
+                    {
+                        app.Restart();
+                        Assert.True(app.Form.Visible);
+                    }
+                }
+                finally
+                {
+                    busy.Kill();
+                }
             }
         }
 
