@@ -398,9 +398,10 @@ namespace Crystal_X
         private void Exit_Click(object sender, EventArgs e)
         {
             // Application.Exit closes all forms once the message loop returns; DoEvents lets
-            // pending messages be processed first.
-            Application.Exit();
+            // pending messages be processed first (after Exit, Mono's DoEvents takes the loop's
+            // quit message and the program stays).
             Application.DoEvents();
+            Application.Exit();
         }
 
         private void Open_Click(object sender, EventArgs e)
@@ -425,6 +426,10 @@ namespace Crystal_X
                 this.Visible = false;
                 notifyIcon1.Visible = true;
             }
+            // Mono raises no FormClosed on Application.Exit, and an icon left in the tray then
+            // hangs its exit.
+            else
+                notifyIcon1.Visible = false;
         }
 
         private void Form1_FormClosed(object sender, FormClosedEventArgs e) { notifyIcon1.Visible = false; }

@@ -73,6 +73,36 @@ namespace Crystal_X.Tests
         }
 
         [Fact]
+        public void ExitInTheTrayMenuEndsTheProgram()
+        {
+            using (var app = new Driver(start: false))
+            {
+                // The program's own message loop, with Exit chosen once it runs; a loop still
+                // running later is broken by an exception that leaves Application.Run.
+                app.Form = new Form1();
+                var exit = new Timer { Interval = 1000 };
+                exit.Tick += (s, e) => { exit.Stop(); app.Get<MenuItem>("Exit").PerformClick(); };
+                var watchdog = new Timer { Interval = 15000 };
+                watchdog.Tick += (s, e) => { watchdog.Stop(); throw new TimeoutException("the program stayed after Exit"); };
+                System.Threading.ThreadExceptionEventHandler rethrow = (s, e) => throw e.Exception;
+                Application.ThreadException += rethrow;
+                exit.Start();
+                watchdog.Start();
+                try
+                {
+                    Application.Run(app.Form);
+                }
+                finally
+                {
+                    watchdog.Stop();
+                    Application.ThreadException -= rethrow;
+                }
+                // An icon left in the tray keeps the process from ending under Mono.
+                Assert.False(app.Get<NotifyIcon>("notifyIcon1").Visible);
+            }
+        }
+
+        [Fact]
         public void CheckForUpdatesAnswersFromTheUpdateHostAndAboutAndLicenseShowTheirBoxes()
         {
             string setup = Path.Combine(Driver.Services, "published", "Crystal X Setup.exe");
