@@ -15,19 +15,18 @@ namespace Crystal_X.Tests
         /// <summary>The managed top-level windows (_NET_CLIENT_LIST) with this title.</summary>
         public static List<IntPtr> Windows(string title)
         {
-            var found = new List<IntPtr>();
-            IntPtr display = XOpenDisplay(IntPtr.Zero);
-            try
+            return With(display =>
             {
+                var found = new List<IntPtr>();
                 foreach (long window in Property(display, XDefaultRootWindow(display), "_NET_CLIENT_LIST"))
                 {
                     XFetchName(display, (IntPtr)window, out IntPtr name);
-                    if (name != IntPtr.Zero && Marshal.PtrToStringAnsi(name) == title) found.Add((IntPtr)window);
-                    if (name != IntPtr.Zero) XFree(name);
+                    if (name == IntPtr.Zero) continue;
+                    if (Marshal.PtrToStringAnsi(name) == title) found.Add((IntPtr)window);
+                    XFree(name);
                 }
-            }
-            finally { XCloseDisplay(display); }
-            return found;
+                return found;
+            });
         }
 
         /// <summary>WM_STATE's state of a window (Iconic when minimized).</summary>
