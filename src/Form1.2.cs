@@ -176,6 +176,8 @@ namespace Crystal_X
                                 Application.Exit();
                             }
                             Application.Exit();
+                            // Exit only closes the forms later; this start goes no further.
+                            return;
                         }
                     }
                 }
@@ -277,9 +279,6 @@ namespace Crystal_X
                     // The date marker is saved before any elevation prompt. If the user then
                     // cancels elevation, today's checkup is considered done without having run.
                     SettingsBox.Items.Add("Daily Checkup date: " + DateTime.Today.ToShortDateString());
-                    // The files are read as a checkup, and the end of the checkup saves "No" again.
-                    SettingsBox.Items.Remove("Start Checkup: No");
-                    SettingsBox.Items.Add("Start Checkup: Yes");
                     string filepath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Crystal X\\Settings.txt";
                     TextWriter tw5 = new StreamWriter(filepath);
                     String text5 = "";
@@ -299,6 +298,10 @@ namespace Crystal_X
                         bool hasAdministrativeRight = pricipal.IsInRole(WindowsBuiltInRole.Administrator);
                         if (hasAdministrativeRight == true)
                         {
+                            // The files are read as a checkup here (not after a cancelled
+                            // elevation), and the end of the checkup saves "No" again.
+                            SettingsBox.Items.Remove("Start Checkup: No");
+                            SettingsBox.Items.Add("Start Checkup: Yes");
                             if (SettingsBox.Items.Contains("Quick Mode: No"))
                             {
                                 ListFiles(Environment.GetEnvironmentVariable("PROGRAMFILES"));
@@ -369,12 +372,15 @@ namespace Crystal_X
                                     Application.Exit();
                                 }
                                 Application.Exit();
+                                return;
                             }
                         }
                     }
 
                     else
                     {
+                        SettingsBox.Items.Remove("Start Checkup: No");
+                        SettingsBox.Items.Add("Start Checkup: Yes");
                         if (SettingsBox.Items.Contains("Quick Mode: No"))
                         {
                             ListFiles(Environment.GetEnvironmentVariable("PROGRAMFILES"));
@@ -419,65 +425,72 @@ namespace Crystal_X
 
             // Update detection relies on the server answering url with a redirect. Auto-redirect
             // is off so the Location header can be read, and any non-empty Location counts as an
-            // available update. GetResponse throws on network errors and error status codes, and
-            // nothing here catches that.
+            // available update.
             if (SettingsBox.Items.Contains("Check updates automatically: Yes"))
             {
                 CheckUpdatesCheckbox.Checked = true;
                 var httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
                 httpWebRequest.AllowAutoRedirect = false;
-                using (var response = httpWebRequest.GetResponse())
+                try
                 {
-                    var redirectUrl = response.Headers["Location"];
-                    if (!string.IsNullOrEmpty(redirectUrl))
+                    using (var response = httpWebRequest.GetResponse())
                     {
-                        if (SettingsBox.Items.Contains("Install updates automatically: Yes"))
+                        var redirectUrl = response.Headers["Location"];
+                        if (!string.IsNullOrEmpty(redirectUrl))
                         {
-                            if (OSInfo.Text == "Require")
+                            if (SettingsBox.Items.Contains("Install updates automatically: Yes"))
                             {
-                                WindowsPrincipal pricipal = new WindowsPrincipal(WindowsIdentity.GetCurrent());
-                                bool hasAdministrativeRight = pricipal.IsInRole(WindowsBuiltInRole.Administrator);
-                                if (hasAdministrativeRight == true)
+                                if (OSInfo.Text == "Require")
                                 {
-                                    // The install runs on backgroundWorker1. RunWorkerAsync throws
-                                    // if that worker is already busy.
-                                    backgroundWorker1.RunWorkerAsync();
+                                    WindowsPrincipal pricipal = new WindowsPrincipal(WindowsIdentity.GetCurrent());
+                                    bool hasAdministrativeRight = pricipal.IsInRole(WindowsBuiltInRole.Administrator);
+                                    if (hasAdministrativeRight == true)
+                                    {
+                                        // The install runs on backgroundWorker1. RunWorkerAsync throws
+                                        // if that worker is already busy.
+                                        backgroundWorker1.RunWorkerAsync();
+                                    }
+
+                                    else
+                                    {
+                                        if (MessageBox.Show(Installmode_txt.Text, "Crystal X", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+                                        {
+                                            ProcessStartInfo processInfo = new ProcessStartInfo();
+                                            processInfo.Verb = "runas";
+                                            processInfo.FileName = System.Windows.Forms.Application.ExecutablePath;
+                                            try
+                                            {
+                                                Process.Start(processInfo);
+                                                Application.Exit();
+                                            }
+                                            catch
+                                            {
+                                                Application.Exit();
+                                            }
+                                            Application.Exit();
+                                            return;
+                                        }
+                                    }
                                 }
 
                                 else
                                 {
-                                    if (MessageBox.Show(Installmode_txt.Text, "Crystal X", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
-                                    {
-                                        ProcessStartInfo processInfo = new ProcessStartInfo();
-                                        processInfo.Verb = "runas";
-                                        processInfo.FileName = System.Windows.Forms.Application.ExecutablePath;
-                                        try
-                                        {
-                                            Process.Start(processInfo);
-                                            Application.Exit();
-                                        }
-                                        catch
-                                        {
-                                            Application.Exit();
-                                        }
-                                        Application.Exit();
-                                    }
+                                    backgroundWorker1.RunWorkerAsync();
                                 }
                             }
 
                             else
                             {
-                                backgroundWorker1.RunWorkerAsync();
+                                // With an update found but automatic install off, only the status
+                                // label reports it.
+                                EngineStatus_lbl.Text = Translation.Items[1].ToString();
                             }
                         }
-
-                        else
-                        {
-                            // With an update found but automatic install off, only the status
-                            // label reports it.
-                            EngineStatus_lbl.Text = Translation.Items[1].ToString();
-                        }
                     }
+                }
+                // An unreachable update server or an error status counts as no update.
+                catch (WebException)
+                {
                 }
             }
 

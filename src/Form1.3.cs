@@ -35,12 +35,12 @@ namespace Crystal_X
                     GetFinalResultVirusTotal();
                 }
             }
-            // This branch handles the CIMA result page. Polling is re-armed at a 4000 ms interval.
-            // listBox3 is emptied so the next check counts from zero.
+            // This branch handles the CIMA result page until a final verdict is shown. Polling is
+            // re-armed at a 4000 ms interval. listBox3 is emptied so the next check counts from zero.
             if (textBox1.Text.Contains("/Result"))
             {
                 if (Result_lbl.Text != "Normal"
-                    || Result_lbl.Text != "Malware")
+                    && Result_lbl.Text != "Malware")
                 {
                     timer2.Interval = 4000;
                     timer2.Enabled = true;

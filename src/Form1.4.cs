@@ -51,6 +51,19 @@ namespace Crystal_X
 		}
 
 		/// <summary>
+		/// The verdict of a VirusTotal page whose count is above the 46 that the checks before it
+		/// know: the count out of the page's own engine total. Any other page keeps the verdict.
+		/// </summary>
+		private static string DetectedAbove46(string page, string verdict)
+		{
+			var ratio = System.Text.RegularExpressions.Regex.Match(page, @"(\d+) / (\d+)");
+			if(!ratio.Success || int.Parse(ratio.Groups[1].Value) <= 46)
+				return verdict;
+			double percentage = 100.0 * int.Parse(ratio.Groups[1].Value) / int.Parse(ratio.Groups[2].Value);
+			return ratio.Groups[1].Value + " Detected / " + percentage.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) + "%";
+		}
+
+		/// <summary>
 		/// Reads the VirusTotal verdict from the loaded page. It then either hands the file to the
 		/// next service or resets the screen. If no count is found yet, it re-arms timer3 to poll
 		/// again.
@@ -74,8 +87,7 @@ namespace Crystal_X
 				if(webBrowser1.DocumentText.Contains("0 /"))
 				{
 					// Each percentage is the count out of 46, rounded to two places. For example,
-					// 1/46 = 2.17%, 23/46 = 50% and 46/46 = 100%. A page with more than 46 engines
-					// still shows at most the "46 /" text.
+					// 1/46 = 2.17%, 23/46 = 50% and 46/46 = 100%. A higher count is read below.
 					Result_lbl.Text = "0 Detected / 0%";
 				}
 				if(webBrowser1.DocumentText.Contains("1 /"))
@@ -262,6 +274,7 @@ namespace Crystal_X
 				{
 					Result_lbl.Text = "46 Detected / 100%";
 				}
+				Result_lbl.Text = DetectedAbove46(webBrowser1.DocumentText, Result_lbl.Text);
 				
 				// The bar is cleared first. The branch below either raises it back to 90 or leaves
 				// it at 0.
@@ -274,6 +287,8 @@ namespace Crystal_X
 					progressBar1.Value = 90;
 					EngineStatus_lbl.Text = Translation.Items[36].ToString() + Path.GetFileName(listBox1.Text);
 					timer3.Enabled = true;
+					// The file stays current until its count is read.
+					return;
 				}
 				else
 				{

@@ -245,15 +245,18 @@ namespace Crystal_X
             }
             else
             {
-                // Runs after every verdict, including in all-services mode. It enables the service
-                // buttons again even though AllCAMAS was just started above.
+                // Runs after every verdict. The service buttons stay off while an all-services run
+                // goes on with AllCAMAS above.
                 Details_lnk.Enabled = true;
                 timer2.Interval = 10;
                 timer2.Enabled = false;
-                Intelligence.Enabled = true;
-                CIMA.Enabled = true;
-                CAMAS.Enabled = true;
-                VirusTotal.Enabled = true;
+                if (!SettingsBox.Items.Contains("All services: Yes"))
+                {
+                    Intelligence.Enabled = true;
+                    CIMA.Enabled = true;
+                    CAMAS.Enabled = true;
+                    VirusTotal.Enabled = true;
+                }
             }
         }
 
@@ -453,13 +456,13 @@ namespace Crystal_X
 
         /// <summary>
         /// Starts an analysis of the files selected in FileManager with the service chosen in
-        /// XServices_cmb. The folder monitors are turned off first so new files do not join the
-        /// queue in the middle of a run.
+        /// XServices_cmb. The folder monitors are turned off first, when files are selected, so new
+        /// files do not join the queue in the middle of a run.
         /// </summary>
         void XAnalyze_btn_Click(object sender, EventArgs e)
         {
-            DownloadsMonitor.EnableRaisingEvents = false;
-            DropZoneMonitor.EnableRaisingEvents = false;
+            DownloadsMonitor.EnableRaisingEvents &= FileManager.SelectedItems.Count == 0;
+            DropZoneMonitor.EnableRaisingEvents &= FileManager.SelectedItems.Count == 0;
             // listBox1 is cleared just before it is checked, so the Count == 0 check is always
             // true here.
             listBox1.Items.Clear();

@@ -19,18 +19,17 @@ namespace Crystal_X
         #region Methods
         private void VirusTotal_Click(object sender, EventArgs e)
         {
-            // The folder watchers are stopped so a new file event cannot start another check while
-            // this one runs; nothing in this method turns them back on.
-            DropZoneMonitor.EnableRaisingEvents = false;
-            DownloadsMonitor.EnableRaisingEvents = false;
+            // The folder watchers are stopped when a file is checked, so a new file event cannot
+            // start another check while this one runs; nothing in this method turns them back on.
+            DropZoneMonitor.EnableRaisingEvents &= FileManager.SelectedItems.Count == 0;
+            DownloadsMonitor.EnableRaisingEvents &= FileManager.SelectedItems.Count == 0;
 
             // listBox1 is cleared so it holds only the path of this check; index 0 is relied on
             // below.
             listBox1.Items.Clear();
             listBox3.Items.Clear();
 
-            // With nothing selected the lists are already cleared and the watchers already
-            // stopped, yet only a message is shown.
+            // With nothing selected the lists are already cleared, and only a message is shown.
             if (FileManager.SelectedItems.Count > 0)
             {
                 textBox1.Text = "";
@@ -102,8 +101,8 @@ namespace Crystal_X
         /// </summary>
         private void CIMA_Click(object sender, EventArgs e)
         {
-            DropZoneMonitor.EnableRaisingEvents = false;
-            DownloadsMonitor.EnableRaisingEvents = false;
+            DropZoneMonitor.EnableRaisingEvents &= FileManager.SelectedItems.Count == 0;
+            DownloadsMonitor.EnableRaisingEvents &= FileManager.SelectedItems.Count == 0;
 
             listBox1.Items.Clear();
             listBox3.Items.Clear();
@@ -173,8 +172,8 @@ namespace Crystal_X
         /// </summary>
         private void CAMAS_Click(object sender, EventArgs e)
         {
-            DropZoneMonitor.EnableRaisingEvents = false;
-            DownloadsMonitor.EnableRaisingEvents = false;
+            DropZoneMonitor.EnableRaisingEvents &= FileManager.SelectedItems.Count == 0;
+            DownloadsMonitor.EnableRaisingEvents &= FileManager.SelectedItems.Count == 0;
 
             listBox1.Items.Clear();
             listBox3.Items.Clear();
@@ -243,8 +242,8 @@ namespace Crystal_X
         /// </summary>
         private void Intelligence_Click(object sender, EventArgs e)
         {
-            DropZoneMonitor.EnableRaisingEvents = false;
-            DownloadsMonitor.EnableRaisingEvents = false;
+            DropZoneMonitor.EnableRaisingEvents &= FileManager.SelectedItems.Count == 0;
+            DownloadsMonitor.EnableRaisingEvents &= FileManager.SelectedItems.Count == 0;
 
             listBox1.Items.Clear();
             listBox3.Items.Clear();
@@ -303,8 +302,8 @@ namespace Crystal_X
 
         private void Fileintelligence_Click(object sender, EventArgs e)
         {
-            DropZoneMonitor.EnableRaisingEvents = false;
-            DownloadsMonitor.EnableRaisingEvents = false;
+            DropZoneMonitor.EnableRaisingEvents &= FileManager.SelectedItems.Count == 0;
+            DownloadsMonitor.EnableRaisingEvents &= FileManager.SelectedItems.Count == 0;
 
             listBox1.Items.Clear();
             listBox3.Items.Clear();
@@ -376,22 +375,28 @@ namespace Crystal_X
             var request = (HttpWebRequest)WebRequest.Create(url);
             request.AllowAutoRedirect = false;
 
-            // GetResponse throws a WebException on network failure or an error status, and nothing
-            // here catches it.
-            using (var response = request.GetResponse())
+            // GetResponse throws a WebException on network failure or an error status; it is shown.
+            try
             {
-                var redirectTo = response.Headers["Location"];
+                using (var response = request.GetResponse())
+                {
+                    var redirectTo = response.Headers["Location"];
 
-                if (!string.IsNullOrEmpty(redirectTo))
-                {
-                    // Update available
-                    MessageBox.Show(Translation.Items[1].ToString(), "Crystal X", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (!string.IsNullOrEmpty(redirectTo))
+                    {
+                        // Update available
+                        MessageBox.Show(Translation.Items[1].ToString(), "Crystal X", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                    else
+                    {
+                        // No updates found
+                        MessageBox.Show(Translation.Items[70].ToString(), "Crystal X", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
                 }
-                else
-                {
-                    // No updates found
-                    MessageBox.Show(Translation.Items[70].ToString(), "Crystal X", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                }
+            }
+            catch (WebException ex)
+            {
+                MessageBox.Show("Error: " + ex.Message, "Crystal X", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

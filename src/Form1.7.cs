@@ -21,10 +21,9 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    // Only the opposite value is removed, so an existing "Yes" entry stays and the
-                    // Add below appends another; repeated Apply clicks leave duplicate entries
-                    // that all get written to the file.
-                    if (Setting.Equals("Minimize on Startup: No"))
+                    // Both values are removed, so the Add below leaves the option once however
+                    // often Apply is clicked.
+                    if (Setting.Equals("Minimize on Startup: No") || Setting.Equals("Minimize on Startup: Yes"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 // Each option is appended at the end, so after Apply the order in SettingsBox
@@ -39,7 +38,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Minimize on Startup: Yes"))
+                    if (Setting.Equals("Minimize on Startup: Yes") || Setting.Equals("Minimize on Startup: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Minimize on Startup: No");
@@ -53,7 +52,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Start with Windows: No"))
+                    if (Setting.Equals("Start with Windows: No") || Setting.Equals("Start with Windows: Yes"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Start with Windows: Yes");
@@ -78,7 +77,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Start with Windows: Yes"))
+                    if (Setting.Equals("Start with Windows: Yes") || Setting.Equals("Start with Windows: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Start with Windows: No");
@@ -96,7 +95,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Check updates automatically: No"))
+                    if (Setting.Equals("Check updates automatically: No") || Setting.Equals("Check updates automatically: Yes"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Check updates automatically: Yes");
@@ -106,7 +105,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Check updates automatically: Yes"))
+                    if (Setting.Equals("Check updates automatically: Yes") || Setting.Equals("Check updates automatically: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Check updates automatically: No");
@@ -120,7 +119,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Install updates automatically: No"))
+                    if (Setting.Equals("Install updates automatically: No") || Setting.Equals("Install updates automatically: Yes"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Install updates automatically: Yes");
@@ -130,7 +129,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Install updates automatically: Yes"))
+                    if (Setting.Equals("Install updates automatically: Yes") || Setting.Equals("Install updates automatically: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Install updates automatically: No");
@@ -145,7 +144,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("General Create log: No"))
+                    if (Setting.Equals("General Create log: No") || Setting.Equals("General Create log: Yes"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("General Create log: Yes");
@@ -155,7 +154,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("General Create log: Yes"))
+                    if (Setting.Equals("General Create log: Yes") || Setting.Equals("General Create log: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("General Create log: No");
@@ -169,7 +168,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Advanced Checkup: No"))
+                    if (Setting.Equals("Advanced Checkup: No") || Setting.Equals("Advanced Checkup: Yes"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Advanced Checkup: Yes");
@@ -179,7 +178,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Advanced Checkup: Yes"))
+                    if (Setting.Equals("Advanced Checkup: Yes") || Setting.Equals("Advanced Checkup: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Advanced Checkup: No");
@@ -191,7 +190,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Quick Mode: No"))
+                    if (Setting.Equals("Quick Mode: No") || Setting.Equals("Quick Mode: Yes"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Quick Mode: Yes");
@@ -201,7 +200,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Quick Mode: Yes"))
+                    if (Setting.Equals("Quick Mode: Yes") || Setting.Equals("Quick Mode: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Quick Mode: No");
@@ -213,7 +212,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Daily Checkup: No"))
+                    if (Setting.Equals("Daily Checkup: No") || Setting.Equals("Daily Checkup: Yes"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Daily Checkup: Yes");
@@ -223,7 +222,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Daily Checkup: Yes"))
+                    if (Setting.Equals("Daily Checkup: Yes") || Setting.Equals("Daily Checkup: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Daily Checkup: No");
@@ -237,7 +236,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Checkup Create log: No"))
+                    if (Setting.Equals("Checkup Create log: No") || Setting.Equals("Checkup Create log: Yes"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Checkup Create log: Yes");
@@ -247,7 +246,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Checkup Create log: Yes"))
+                    if (Setting.Equals("Checkup Create log: Yes") || Setting.Equals("Checkup Create log: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Checkup Create log: No");
@@ -261,7 +260,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Manual VirusTotal: No"))
+                    if (Setting.Equals("Manual VirusTotal: No") || Setting.Equals("Manual VirusTotal: Yes"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Manual VirusTotal: Yes");
@@ -271,7 +270,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Manual VirusTotal: Yes"))
+                    if (Setting.Equals("Manual VirusTotal: Yes") || Setting.Equals("Manual VirusTotal: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Manual VirusTotal: No");
@@ -284,7 +283,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Manual Valkyrie: No"))
+                    if (Setting.Equals("Manual Valkyrie: No") || Setting.Equals("Manual Valkyrie: Yes"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Manual Valkyrie: Yes");
@@ -294,7 +293,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Manual Valkyrie: Yes"))
+                    if (Setting.Equals("Manual Valkyrie: Yes") || Setting.Equals("Manual Valkyrie: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Manual Valkyrie: No");
@@ -307,7 +306,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Manual CAMAS: No"))
+                    if (Setting.Equals("Manual CAMAS: No") || Setting.Equals("Manual CAMAS: Yes"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Manual CAMAS: Yes");
@@ -317,7 +316,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Manual CAMAS: Yes"))
+                    if (Setting.Equals("Manual CAMAS: Yes") || Setting.Equals("Manual CAMAS: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Manual CAMAS: No");
@@ -330,7 +329,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Manual NictaTech: No"))
+                    if (Setting.Equals("Manual NictaTech: No") || Setting.Equals("Manual NictaTech: Yes"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Manual NictaTech: Yes");
@@ -340,7 +339,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Manual NictaTech: Yes"))
+                    if (Setting.Equals("Manual NictaTech: Yes") || Setting.Equals("Manual NictaTech: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Manual NictaTech: No");
@@ -354,7 +353,7 @@ namespace Crystal_X
                 {
                     // The entry text spells "Re-analyse", unlike the checkbox name, so lookups
                     // elsewhere must use this spelling.
-                    if (Setting.Equals("Manual Re-analyse: No"))
+                    if (Setting.Equals("Manual Re-analyse: No") || Setting.Equals("Manual Re-analyse: Yes"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Manual Re-analyse: Yes");
@@ -364,7 +363,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Manual Re-analyse: Yes"))
+                    if (Setting.Equals("Manual Re-analyse: Yes") || Setting.Equals("Manual Re-analyse: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Manual Re-analyse: No");
@@ -378,7 +377,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Automatic analysis: No"))
+                    if (Setting.Equals("Automatic analysis: No") || Setting.Equals("Automatic analysis: Yes"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Automatic analysis: Yes");
@@ -388,7 +387,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Automatic analysis: Yes"))
+                    if (Setting.Equals("Automatic analysis: Yes") || Setting.Equals("Automatic analysis: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Automatic analysis: No");
@@ -400,7 +399,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Manual Create log: No"))
+                    if (Setting.Equals("Manual Create log: No") || Setting.Equals("Manual Create log: Yes"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Manual Create log: Yes");
@@ -410,7 +409,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Manual Create log: Yes"))
+                    if (Setting.Equals("Manual Create log: Yes") || Setting.Equals("Manual Create log: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Manual Create log: No");
@@ -424,7 +423,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Report Safe: No"))
+                    if (Setting.Equals("Report Safe: No") || Setting.Equals("Report Safe: Yes"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Report Safe: Yes");
@@ -434,7 +433,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Report Safe: Yes"))
+                    if (Setting.Equals("Report Safe: Yes") || Setting.Equals("Report Safe: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Report Safe: No");
@@ -446,7 +445,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Report Suspicious: No"))
+                    if (Setting.Equals("Report Suspicious: No") || Setting.Equals("Report Suspicious: Yes"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Report Suspicious: Yes");
@@ -456,7 +455,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Report Suspicious: Yes"))
+                    if (Setting.Equals("Report Suspicious: Yes") || Setting.Equals("Report Suspicious: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Report Suspicious: No");
@@ -468,7 +467,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Report Unknown: No"))
+                    if (Setting.Equals("Report Unknown: No") || Setting.Equals("Report Unknown: Yes"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Report Unknown: Yes");
@@ -478,7 +477,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Report Unknown: Yes"))
+                    if (Setting.Equals("Report Unknown: Yes") || Setting.Equals("Report Unknown: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Report Unknown: No");
@@ -492,15 +491,13 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Drop Zone: No"))
+                    if (Setting.Equals("Drop Zone: No") || Setting.Equals("Drop Zone: Yes"))
                         SettingsBox.Items.Remove(Setting);
-                    // This entry is shared with the Downloads block below; both blocks remove its
-                    // "Yes" form and add a "No".
-                    if (Setting.Equals("Drop Zone-Downloads Detected: Yes"))
+                    // This entry is shared with the Downloads block below; both blocks remove it
+                    // and add a "No".
+                    if (Setting.Equals("Drop Zone-Downloads Detected: Yes") || Setting.Equals("Drop Zone-Downloads Detected: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
-                // When both Drop Zone and Downloads are checked, "Drop Zone-Downloads Detected:
-                // No" is added twice, once in each block.
                 SettingsBox.Items.Add("Drop Zone: Yes");
                 SettingsBox.Items.Add("Drop Zone-Downloads Detected: No");
                 // The folder watcher is started only after the list is updated; when the box is
@@ -513,7 +510,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Drop Zone: Yes"))
+                    if (Setting.Equals("Drop Zone: Yes") || Setting.Equals("Drop Zone: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Drop Zone: No");
@@ -526,13 +523,13 @@ namespace Crystal_X
             if (DownloadsCheckbox.Checked)
             {
                 // Mirrors the Drop Zone block: it also clears the shared "Drop Zone-Downloads
-                // Detected: Yes" entry and adds "No".
+                // Detected" entry and adds "No".
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Downloads Integration: No"))
+                    if (Setting.Equals("Downloads Integration: No") || Setting.Equals("Downloads Integration: Yes"))
                         SettingsBox.Items.Remove(Setting);
-                    if (Setting.Equals("Drop Zone-Downloads Detected: Yes"))
+                    if (Setting.Equals("Drop Zone-Downloads Detected: Yes") || Setting.Equals("Drop Zone-Downloads Detected: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Downloads Integration: Yes");
@@ -546,7 +543,7 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
-                    if (Setting.Equals("Downloads Integration: Yes"))
+                    if (Setting.Equals("Downloads Integration: Yes") || Setting.Equals("Downloads Integration: No"))
                         SettingsBox.Items.Remove(Setting);
                 }
                 SettingsBox.Items.Add("Downloads Integration: No");
@@ -559,11 +556,12 @@ namespace Crystal_X
                 // The interface language is switched before the list is touched, so the form text
                 // changes even if saving later fails.
                 LanguageEnglish();
-                // Every other known language entry is removed, but the selected one is not, so
-                // reapplying the same language adds a duplicate entry.
+                // Every language entry is removed, the selected one too, before it is added again.
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
+                    if (Setting.Equals("Language: English"))
+                        SettingsBox.Items.Remove(Setting);
                     if (Setting.Equals("Language: Dutch"))
                         SettingsBox.Items.Remove(Setting);
                     if (Setting.Equals("Language: Estonian"))
@@ -579,12 +577,14 @@ namespace Crystal_X
             }
             else if (Language_cbox.SelectedItem.ToString() == "Dutch")
             {
-                // Same pattern for Dutch: switch the text, remove the five other language entries,
-                // then append this one.
+                // Same pattern for Dutch: switch the text, remove the language entries, then append
+                // this one.
                 LanguageDutch();
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
+                    if (Setting.Equals("Language: Dutch"))
+                        SettingsBox.Items.Remove(Setting);
                     if (Setting.Equals("Language: English"))
                         SettingsBox.Items.Remove(Setting);
                     if (Setting.Equals("Language: Estonian"))
@@ -605,6 +605,8 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
+                    if (Setting.Equals("Language: Estonian"))
+                        SettingsBox.Items.Remove(Setting);
                     if (Setting.Equals("Language: English"))
                         SettingsBox.Items.Remove(Setting);
                     if (Setting.Equals("Language: Dutch"))
@@ -625,6 +627,8 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
+                    if (Setting.Equals("Language: German"))
+                        SettingsBox.Items.Remove(Setting);
                     if (Setting.Equals("Language: English"))
                         SettingsBox.Items.Remove(Setting);
                     if (Setting.Equals("Language: Dutch"))
@@ -645,6 +649,8 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
+                    if (Setting.Equals("Language: Swedish"))
+                        SettingsBox.Items.Remove(Setting);
                     if (Setting.Equals("Language: English"))
                         SettingsBox.Items.Remove(Setting);
                     if (Setting.Equals("Language: Dutch"))
@@ -666,6 +672,8 @@ namespace Crystal_X
                 ArrayList SettingsChecker = new ArrayList(SettingsBox.Items);
                 foreach (object Setting in SettingsChecker)
                 {
+                    if (Setting.Equals("Language: Hungarian"))
+                        SettingsBox.Items.Remove(Setting);
                     if (Setting.Equals("Language: English"))
                         SettingsBox.Items.Remove(Setting);
                     if (Setting.Equals("Language: Dutch"))

@@ -375,7 +375,7 @@ namespace Crystal_X
         private void DropZoneMonitor_Created(object sender, FileSystemEventArgs e)
         {
             string thepath = Path.GetDirectoryName(e.FullPath);
-            if (Dropzonepath.Text.Contains(thepath) == true && (e.FullPath.EndsWith(".exe") || e.FullPath.EndsWith(".zip") || e.FullPath.EndsWith(".dll") || e.FullPath.EndsWith(".msi")) == true)
+            if (Dropzonepath.Text.Contains(thepath) == true && (e.FullPath.EndsWith(".exe") || e.FullPath.EndsWith(".zip") || e.FullPath.EndsWith(".dll") || e.FullPath.EndsWith(".msi")) == true && !listBox1.Items.Contains(e.FullPath))
             {
                 listBox1.Items.Add(e.FullPath);
                 timer5.Enabled = true;
@@ -385,7 +385,7 @@ namespace Crystal_X
         private void DropZoneMonitor_Changed(object sender, FileSystemEventArgs e)
         {
             string thepath = Path.GetDirectoryName(e.FullPath);
-            if (Dropzonepath.Text.Contains(thepath) == true && (e.FullPath.EndsWith(".exe") || e.FullPath.EndsWith(".zip") || e.FullPath.EndsWith(".dll") || e.FullPath.EndsWith(".msi")) == true)
+            if (Dropzonepath.Text.Contains(thepath) == true && (e.FullPath.EndsWith(".exe") || e.FullPath.EndsWith(".zip") || e.FullPath.EndsWith(".dll") || e.FullPath.EndsWith(".msi")) == true && !listBox1.Items.Contains(e.FullPath))
 
             {
                 listBox1.Items.Add(e.FullPath);
@@ -395,7 +395,7 @@ namespace Crystal_X
         private void DownloadsIntegration_Changed(object sender, FileSystemEventArgs e)
         {
             string thepath = Path.GetDirectoryName(e.FullPath);
-            if (Downloadspath.Text.Contains(thepath) == true && (e.FullPath.EndsWith(".exe") || e.FullPath.EndsWith(".zip") || e.FullPath.EndsWith(".dll") || e.FullPath.EndsWith(".msi")) == true)
+            if (Downloadspath.Text.Contains(thepath) == true && (e.FullPath.EndsWith(".exe") || e.FullPath.EndsWith(".zip") || e.FullPath.EndsWith(".dll") || e.FullPath.EndsWith(".msi")) == true && !listBox1.Items.Contains(e.FullPath))
             {
                 listBox1.Items.Add(e.FullPath);
                 timer5.Enabled = true;
@@ -404,7 +404,7 @@ namespace Crystal_X
         private void DownloadsIntegration_Created(object sender, FileSystemEventArgs e)
         {
             string thepath = Path.GetDirectoryName(e.FullPath);
-            if (Downloadspath.Text.Contains(thepath) == true && (e.FullPath.EndsWith(".exe") || e.FullPath.EndsWith(".zip") || e.FullPath.EndsWith(".dll") || e.FullPath.EndsWith(".msi")) == true)
+            if (Downloadspath.Text.Contains(thepath) == true && (e.FullPath.EndsWith(".exe") || e.FullPath.EndsWith(".zip") || e.FullPath.EndsWith(".dll") || e.FullPath.EndsWith(".msi")) == true && !listBox1.Items.Contains(e.FullPath))
 
             {
                 listBox1.Items.Add(e.FullPath);
@@ -594,9 +594,9 @@ namespace Crystal_X
                 //Create http request and response object
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                response.Close();
-                //Total File Size
+                //Total File Size, read before the response is closed (-1 when the server names none)
                 Int64 iSize = response.ContentLength;
+                response.Close();
                 //Store how much count total download
                 Int64 iRunningByteTotal = 0;
 
@@ -623,7 +623,8 @@ namespace Crystal_X
                     double dTotal = (double)iSize;
                     double dProgressPercentage = (dIndex / dTotal);
                     int iProgressPercentage = (int)(dProgressPercentage * 100);
-                    backgroundWorker1.ReportProgress(iProgressPercentage);
+                    if (iSize > 0)
+                        backgroundWorker1.ReportProgress(iProgressPercentage);
                 }
                 //Close streams
                 str.Close();
@@ -632,6 +633,8 @@ namespace Crystal_X
             catch (Exception ex)
             {
                 MessageBox.Show("Error: " + ex.Message);
+                // The setup is missing or partial, so no updater is started with it.
+                e.Cancel = true;
             }
         }
 
@@ -644,6 +647,8 @@ namespace Crystal_X
         //Download and open the updater at the end of Download && close Crystal X 
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Cancelled)
+                return;
             WebClient client = new WebClient();
             client.DownloadFile("http://downloads.example/updater", Application.StartupPath + "\\Updater.exe");
             Process.Start(Path.Combine(Application.StartupPath, "Updater.exe"));

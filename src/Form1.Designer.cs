@@ -203,6 +203,7 @@ namespace Crystal_X
                 {
                     Result_lbl.Text = "46 Detected / 100%";
                 }
+                Result_lbl.Text = DetectedAbove46(webBrowser3.DocumentText, Result_lbl.Text);
                 if (webBrowser3.DocumentText.Contains("File not found"))
                 {
                     Result_lbl.Text = "Unknown";

@@ -183,6 +183,8 @@ namespace Crystal_X
                 // This creates the profile folder before the StreamWriter below runs, which would
                 // otherwise fail on a first run with no folder.
                 Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Crystal X");
+                // The strings of the language saved below, which the tooltips read as at a later start.
+                LanguageEnglish();
                 SettingsBox.Items.Clear();
                 MinimizeonStartupCheckbox.Checked = false;
                 StartwithWindowsChekbox.Checked = false;
@@ -265,11 +267,11 @@ namespace Crystal_X
 
             foreach (var item in CleanUp)
             {
-                if (item.Equals("Manual Comodo Analysis: Yes")) SettingsBox.Items.Remove(item);
+                if (item.Equals("Manual Comodo Analysis: Yes") || item.Equals("Manual Comodo Analysis: No")) SettingsBox.Items.Remove(item);
             }
 
-            // The "No" entry is always appended after any "Yes" entries are removed. The change
-            // exists only in the list; this method does not write it back to Settings.txt.
+            // The "No" entry is appended once after the entries are removed. The change exists
+            // only in the list; this method does not write it back to Settings.txt.
             SettingsBox.Items.Add("Manual Comodo Analysis: No");
             // Outside a checkup the analyses read "Start Checkup: No" before they reset the screen.
             if (!SettingsBox.Items.Contains("Start Checkup: Yes") && !SettingsBox.Items.Contains("Start Checkup: No"))
@@ -286,16 +288,15 @@ namespace Crystal_X
                 MAFI_cbox.Checked = false;
             }
 
-            // These indices point at the English strings appended below. Counting from the first
-            // Add, "Information - if option enabled" lands at index 92, and the next entry, used
-            // for minimize on startup, lands at 93. For example, "Crystal X will start
-            // automatically on Windows start-up" is index 114. The numbers only line up if
-            // Translation is empty before those appends.
+            // These indices point at the strings of the current language, which Settings() or the
+            // first start put in Translation, in the order of the English list appended below.
+            // Counting from the first Add, "Information - if option enabled" lands at index 92, and
+            // the next entry, used for minimize on startup, lands at 93. For example, "Crystal X
+            // will start automatically on Windows start-up" is index 114.
             try
             {
                 // If Translation holds fewer than 93 items at this point, the first lookup throws.
-                // The empty catch then silently skips every tooltip in this block. On an empty
-                // list that means no tooltips are set during this load.
+                // The empty catch then silently skips every tooltip in this block.
                 SettingsInformation.ToolTipTitle = Translation.Items[92].ToString();
                 SettingsInformation.SetToolTip(this.StartwithWindowsChekbox, Translation.Items[114].ToString());
                 SettingsInformation.SetToolTip(this.MinimizeonStartupCheckbox, Translation.Items[93].ToString());

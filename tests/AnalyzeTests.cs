@@ -85,6 +85,35 @@ namespace Crystal_X.Tests
                 app.Analyze(file, app.Translation(10) + "VirusTotal");
                 Assert.Equal("38 Detected / 82.61%", app.Verdict(file, "VirusTotal"));
                 Assert.Contains(app.Log(), line => line.StartsWith(app.Translation(32)));
+                app.WaitIdle();
+
+                // An analysis page without a count yet keeps the file current and is loaded again.
+                string pending = app.NewFile("pending.exe", Unseen());
+                var queue = app.Get<ListBox>("listBox1");
+                queue.Items.Add(pending);
+                queue.SetSelected(0, true);
+                app.Get<Label>("Result_lbl").Text = "VirusTotal Result";
+                app.Get<WebBrowser>("webBrowser1").Navigate("https://www.virustotal.com/file/" + Form1.GetSHA256HashFromFile(pending) + "/analysis/");
+                app.WaitFor(() => app.Get<Timer>("timer3").Enabled, "the next load of the analysis");
+                Assert.Equal(new object[] { pending }, queue.Items.Cast<object>());
+            }
+        }
+
+        [Fact]
+        public void VirusTotalShowsCountsAboveFortySixByUploadAndByHash()
+        {
+            using (var app = new Driver())
+            {
+                string file = app.NewFile("widespread.exe", Unseen() + "STANDIN-TEST-WIDESPREAD-MARKER");
+                app.AddFile(file);
+                app.Analyze(file, app.Translation(10) + "VirusTotal");
+                Assert.Equal("52 Detected / 74.29%", app.Verdict(file, "VirusTotal"));
+                app.WaitIdle();
+                app.Get<Button>("FileManager_btn").PerformClick();
+                app.Select(file);
+                app.Get<MenuItem>("VirusTotal").PerformClick();
+                app.WaitFor(() => app.Get<ListView>("listView1").Items.Count == 2, "the second row");
+                Assert.Equal("52 Detected / 74.29%", app.Verdict(file, "VirusTotal"));
             }
         }
 

@@ -10,7 +10,7 @@ namespace Crystal_X.Tests
     public class ComodoTests
     {
         [Fact]
-        public void ValkyrieUploadsAPeCarryingASignatureAndAFileThatIsNoPe()
+        public void ValkyrieUploadsAnInfectedPeACleanPeAndAFileThatIsNoPe()
         {
             using (var app = new Driver())
             {
@@ -20,6 +20,17 @@ namespace Crystal_X.Tests
                 app.AddFile(text);
                 app.Analyze(pe, app.Translation(10) + "Valkyrie");
                 Assert.Equal("Malware", app.Verdict(pe, "Valkyrie"));
+                app.WaitIdle();
+                // A poll of the result page after the verdict leaves it as it is.
+                int lines = app.Log().Count;
+                app.Call("timer2_Tick", null, EventArgs.Empty);
+                app.Pump(1000);
+                Assert.Equal(lines, app.Log().Count);
+
+                string clean = app.NewPe("clean.exe", false, Unseen());
+                app.AddFile(clean);
+                app.Analyze(clean, app.Translation(10) + "Valkyrie");
+                Assert.Equal("Normal", app.Verdict(clean, "Valkyrie"));
                 app.WaitIdle();
                 app.Analyze(text, app.Translation(10) + "Valkyrie");
                 Assert.Equal("Failed [No PE]", app.Verdict(text, "Valkyrie"));

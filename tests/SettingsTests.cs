@@ -31,15 +31,27 @@ namespace Crystal_X.Tests
                 Assert.True(app.Get<CheckBox>("ReportSafeCheckbox").Checked);
                 Assert.False(app.Get<CheckBox>("CheckupLogCheckbox").Checked);
 
+                // Drop Zone and Downloads Integration both on share one entry, saved once.
                 OpenSettings(app);
+                foreach (string box in new[] { "DropZoneCheckbox", "DownloadsCheckbox" })
+                {
+                    app.Get<FolderBrowserDialog>("folderBrowserDialog1").SelectedPath = app.Profile;
+                    app.AcceptNextDialog();
+                    app.Get<CheckBox>(box).Checked = true;
+                }
+                app.Get<Button>("Apply_btn").PerformClick();
+                Assert.Single(Entries(app.SettingsText), entry => entry == "Drop Zone-Downloads Detected: No");
+
                 app.Get<CheckBox>("DailyCheckupCheckbox").Checked = true;
                 app.Get<Button>("Defaults_btn").PerformClick();
                 Assert.False(app.Get<CheckBox>("QuickModeCheckbox").Checked);
                 Assert.True(app.Get<Button>("Apply_btn").Enabled);
                 app.Get<Button>("Apply_btn").PerformClick();
-                // Apply appends its entries again, so the saved file holds the defaults, each
-                // perhaps more than once, and none of their opposites.
+                app.Get<Button>("Apply_btn").PerformClick();
+                // However often Apply is clicked, the file holds each default once and none of
+                // their opposites.
                 string[] saved = Entries(app.SettingsText);
+                Assert.Equal(saved.Distinct(), saved);
                 foreach (string entry in Entries(defaults))
                 {
                     Assert.Contains(entry, saved);

@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System.IO;
+using System.Net;
 using System.Windows.Forms;
 using Xunit;
 
@@ -16,6 +17,8 @@ namespace Crystal_X.Tests
             {
                 Assert.True(app.Form.Visible);
                 Assert.Equal(Defaults, app.SettingsText);
+                // The settings' tooltips are there from the first start on.
+                Assert.Equal(app.Translation(114), app.Get<ToolTip>("SettingsInformation").GetToolTip(app.Get<CheckBox>("StartwithWindowsChekbox")));
 
                 File.WriteAllText(app.SettingsPath, Defaults.Replace("Quick Mode: No", "Quick Mode: Yes"));
                 app.Restart();
@@ -78,6 +81,20 @@ namespace Crystal_X.Tests
                 }
                 app.Restart();
                 Assert.Equal("Status: Crystal X is in standby mode", app.Get<Label>("EngineStatus_lbl").Text);
+
+                // With the update host out of reach the start goes on with the settings after the check.
+                File.WriteAllText(app.SettingsPath, app.SettingsText.Replace("Advanced Checkup: No", "Advanced Checkup: Yes"));
+                IWebProxy proxy = WebRequest.DefaultWebProxy;
+                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
+                try
+                {
+                    app.Restart();
+                }
+                finally
+                {
+                    WebRequest.DefaultWebProxy = proxy;
+                }
+                Assert.True(app.Get<CheckBox>("AdvancedCheckupCheckbox").Checked);
             }
         }
     }

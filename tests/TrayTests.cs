@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using Xunit;
 using static Crystal_X.Tests.AnalyzeTests;
@@ -30,6 +31,9 @@ namespace Crystal_X.Tests
                 // The folder standing in for the C: drive, chosen as Windows names it.
                 ChooseFolder(app, box, "C:\\");
                 Assert.True(app.Get<CheckBox>(box).Checked);
+                // A service chosen with no file selected leaves the folder watched.
+                app.Get<MenuItem>("VirusTotal").PerformClick();
+                Assert.Equal(new[] { app.Translation(67) }, app.Shown);
                 Assert.StartsWith("C:\\", app.Get<Label>(label).Text);
 
                 string first = "C:\\first-" + Guid.NewGuid().ToString("N") + ".exe";
@@ -123,6 +127,19 @@ namespace Crystal_X.Tests
                 app.Call("LicenseInformation_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { app.Translation(70), app.Translation(1), app.Get<TextBox>("About").Text, app.Translation(68) + "1.0.0.20" }, app.Shown);
                 Assert.Contains("1.0.0.20", app.Get<TextBox>("About").Text);
+
+                // Out of reach of the update host, the check says so.
+                IWebProxy proxy = WebRequest.DefaultWebProxy;
+                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
+                try
+                {
+                    app.Get<MenuItem>("Updates").PerformClick();
+                }
+                finally
+                {
+                    WebRequest.DefaultWebProxy = proxy;
+                }
+                Assert.StartsWith("Error: ", app.Shown.Last());
             }
         }
 
@@ -159,6 +176,33 @@ namespace Crystal_X.Tests
                 Assert.Equal(second, list.Items.Cast<ListViewItem>().Single().Text);
                 app.Get<MenuItem>("AnalysisClear").PerformClick();
                 Assert.Empty(list.Items);
+            }
+        }
+
+        [Fact]
+        public void ASetupThatCannotBeSavedStartsNoUpdater()
+        {
+            // A folder stands where the setup is to be saved.
+            string target = Path.Combine(Application.StartupPath, "Crystal X Update.exe");
+            string setup = Path.Combine(Driver.Services, "published", "Crystal X Setup.exe");
+            using (var app = new Driver())
+            {
+                File.WriteAllText(app.SettingsPath, app.SettingsText.Replace("Install updates automatically: No", "Install updates automatically: Yes"));
+                File.WriteAllText(setup, "the newer setup");
+                Directory.CreateDirectory(target);
+                try
+                {
+                    app.Restart();
+                    app.WaitFor(() => app.Shown.Any(text => text.StartsWith("Error: ")), "the failed download");
+                    app.Pump(3000);
+                    Assert.False(File.Exists(Path.Combine(Application.StartupPath, "Updater.exe")));
+                    Assert.True(app.Form.Visible);
+                }
+                finally
+                {
+                    Directory.Delete(target);
+                    File.Delete(setup);
+                }
             }
         }
 

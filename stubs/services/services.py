@@ -18,7 +18,7 @@ HERE = os.path.dirname(os.path.abspath(__file__))
 # File Intelligence lookup address (the program's code names none); the SHA-1 is appended.
 FI_LOOKUP = "http://fileintelligence.comodo.com/windows/?sha1="
 FI_HOST, FI_PATH = urlsplit(FI_LOOKUP).hostname, urlsplit(FI_LOOKUP).path
-TOTAL_ENGINES = 46
+TOTAL_ENGINES = 70
 CAMAS_PLUS = 10  # suspicious files flagged by at least this many engines are "Suspicious+" at CAMAS
 
 
