@@ -488,9 +488,9 @@ namespace Crystal_X
                         }
                     }
                 }
-                // An unreachable update server or an error status counts as no update.
                 catch (WebException)
                 {
+                    // An unreachable update server or an error status counts as no update.
                 }
             }
 
