@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -193,6 +194,21 @@ namespace Crystal_X.Tests
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>Runs the action with the network out of reach: requests go to a closed port.</summary>
+        public static void Offline(Action action)
+        {
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
+            try
+            {
+                action();
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
             }
         }
 

@@ -1,6 +1,5 @@
 using System.Diagnostics;
 using System.IO;
-using System.Net;
 using System.Windows.Forms;
 using Xunit;
 
@@ -84,16 +83,7 @@ namespace Crystal_X.Tests
 
                 // With the update host out of reach the start goes on with the settings after the check.
                 File.WriteAllText(app.SettingsPath, app.SettingsText.Replace("Advanced Checkup: No", "Advanced Checkup: Yes"));
-                IWebProxy proxy = WebRequest.DefaultWebProxy;
-                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
-                try
-                {
-                    app.Restart();
-                }
-                finally
-                {
-                    WebRequest.DefaultWebProxy = proxy;
-                }
+                Driver.Offline(app.Restart);
                 Assert.True(app.Get<CheckBox>("AdvancedCheckupCheckbox").Checked);
             }
         }

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Windows.Forms;
 using Xunit;
 using static Crystal_X.Tests.AnalyzeTests;
@@ -129,16 +128,7 @@ namespace Crystal_X.Tests
                 Assert.Contains("1.0.0.20", app.Get<TextBox>("About").Text);
 
                 // Out of reach of the update host, the check says so.
-                IWebProxy proxy = WebRequest.DefaultWebProxy;
-                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
-                try
-                {
-                    app.Get<MenuItem>("Updates").PerformClick();
-                }
-                finally
-                {
-                    WebRequest.DefaultWebProxy = proxy;
-                }
+                Driver.Offline(app.Get<MenuItem>("Updates").PerformClick);
                 Assert.StartsWith("Error: ", app.Shown.Last());
             }
         }
